@@ -1,0 +1,43 @@
+using System;
+using System.Data;
+using System.Reflection;
+
+namespace VellaNo.Business.Entitites
+{
+    /// <summary>
+    /// The header that every transaction document shares.
+    /// </summary>
+    public abstract class TransactionEntity
+    {
+        public int DocumentNo { get; set; }
+        public string SerialNo { get; set; }
+        public DateTime DocumentDate { get; set; }
+        public string RefNo { get; set; }
+        public DateTime? RefDate { get; set; }
+        public decimal CompanyMasterId { get; set; }
+        public decimal BranchGodownMasterId { get; set; }
+        public decimal DivisionMasterId { get; set; }
+        public decimal CategoryMasterId { get; set; }
+        public decimal CurrencyMasterId { get; set; }
+        public decimal YearId { get; set; }
+        public decimal CompanyConversion { get; set; }
+        public decimal BranchConversion { get; set; }
+        public string Terms1 { get; set; }
+        public string Terms2 { get; set; }
+        public byte FinancialPostingOption { get; set; }
+        public decimal LoginDetailsTransactionId { get; set; }
+        public string UDFColumnNames { get; set; }
+        public string UDFString { get; set; }
+        public DataTable UserDefinedFields { get; set; }
+
+        /// <summary>
+        /// Copies every property of this entity into the given one (the trace copy of a retrieved entry).
+        /// </summary>
+        public void CopyTo(TransactionEntity target)
+        {
+            foreach (PropertyInfo lvProperty in GetType().GetProperties())
+                if (lvProperty.CanWrite)
+                    lvProperty.SetValue(target, lvProperty.GetValue(this));
+        }
+    }
+}

@@ -13,20 +13,15 @@ using VellaNo.Presentation.Windows.Resources;
 
 namespace VellaNo.Presentation.Windows.Maintenance
 {
+    /// <summary>
+    /// Preventive care and recovery transaction form.
+    /// </summary>
     public sealed partial class winfPrevCareAndRec : tmpltTransaction
     {
         #region Class Variables
 
-        PrevCareAndRec oPrevCareAndRec;
-        PrevCareAndRec oPrevCareAndRecTraceInformation;
-
-        DataSet pvdsPrevCareAndRecUDFTraceInformation;
-        DataSet pvdsPrevCareAndRecTraceInformation;
-        DataTable pvdtBreakDownIndentDetails;
-        DataTable pvdtEquipmentCareDetails;
         DataTable pvdtEquipmentCareEquipmentDetails;
         DataTable pvdtEquipmentOrParameterPending;
-        DataTable pvdtEquipmentOrParameter;
 
         System.Threading.Tasks.Task oTask;
         bool isEquipmentParameter;
@@ -38,11 +33,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
         private System.ComponentModel.IContainer components;
 
         private System.Windows.Forms.TableLayoutPanel tlPanRightHeader;
-        private System.Windows.Forms.TabPage tabpgStockIssue;
         private System.Windows.Forms.GroupBox gbRecoveryDetail;
         private System.Windows.Forms.TableLayoutPanel tlPanRecoveryDetail;
         private VellaNo.Presentation.Windows.Controls.CMRadioButton rbtnParameterWiseEquipment;
-        private VellaNo.Presentation.Windows.Controls.CMStockDetails srStockIssue;
         private VellaNo.Presentation.Windows.Controls.CMTextBox txtServiceEngineer;
         private VellaNo.Presentation.Windows.Controls.CMRadioButton rbtnEquipmentWiseParameter;
         private System.Windows.Forms.Label lblServiceEngineer;
@@ -83,6 +76,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 InitializeComponent();
 
                 oPrevCareAndRec = new PrevCareAndRec();
+                oPrevCareAndRecTraceInformation = new PrevCareAndRec();
+                AllowGrossAmountZero = true;
+                AllowNetAmountZero = true;
                 tabctrlTransactionTabs.TabPages.Clear();
                 if (FinanceEffect == null)
                 { tabctrlTransactionTabs.TabPages.AddRange(new TabPage[] { tabpgGeneralDetails, tabpgEquipmentCareDetails, tabpgEquipmentOrParameterWise, tabpgStockIssue }); }
@@ -144,6 +140,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         DoNotEffectInventorialAccounts = true;
                     }
                 }
+                GetListOfInwardTableName();
             }
             catch (Exception ex)
             {
@@ -208,7 +205,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             try
             {
                 ttTaxStructure.GrossAmount = Math.Round((from issueItem in srStockIssue.ItemDetail.AsEnumerable()
-                                                         where issueItem.Field<decimal>("UniqueIssueDetailsId") > decimal.Zero && issueItem.Field<decimal>("Quantity") > decimal.Zero || issueItem.Field<decimal>("ItemMasterId") > decimal.Zero && issueItem.Field<decimal>("Quantity") > decimal.Zero && (!string.IsNullOrEmpty(issueItem.Field<string>("BatchNo")) || issueItem.Field<int>("StockMaintain") == System.Convert.ToInt16(GlobalRepository.StockMaintain.NONE))
+                                                         where issueItem.Field<decimal>("UniqueIssueDetailsId") > decimal.Zero && issueItem.Field<decimal>("Quantity") > decimal.Zero || issueItem.Field<decimal>("ItemMasterId") > decimal.Zero && issueItem.Field<decimal>("Quantity") > decimal.Zero && (srStockIssue.BatchDetails.Select("ReferenceUniqueId = " + issueItem["UniqueId"] + " AND Quantity > 0").Length > 0 || issueItem.Field<int>("StockMaintain") == System.Convert.ToInt16(GlobalRepository.StockMaintain.NONE))
                                                          select issueItem.Field<decimal>("ItemAmount")).Sum(), 2, MidpointRounding.AwayFromZero);
             }
             catch (Exception ex)
@@ -216,7 +213,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         }
 
         private bool ValidateCell(CMDataGridViewDescriptive dgv, int rowIndex,
-            string cellCaption, string validateValue, bool validateTime)
+            string cellCaption, string validateValue, bool validateTime = true)
         {
             try
             {
@@ -431,6 +428,18 @@ namespace VellaNo.Presentation.Windows.Maintenance
             }
             catch (Exception ex)
             { throw; }
+        }
+
+        /// <summary>
+        /// Gives an item kept without batches the one row of its godown for the quantity of its line.
+        /// </summary>
+        private void InsertBatchOfItemWithoutBatch(int rowIndex)
+        {
+            if (System.Convert.ToInt32(srStockIssue.DetailGrid.DataGridView["StockMaintain", rowIndex].Value) != System.Convert.ToInt32(GlobalRepository.StockMaintain.NONE))
+                return;
+            foreach (DataRow lvdrBatch in srStockIssue.BatchDetails.Select("ReferenceUniqueId = " + srStockIssue.DetailGrid.DataGridView["UniqueId", rowIndex].Value))
+                srStockIssue.BatchDetails.Rows.Remove(lvdrBatch);
+            InsertBatch(srStockIssue, rowIndex);
         }
 
         private void GetInwardTableName()

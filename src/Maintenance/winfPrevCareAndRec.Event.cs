@@ -124,9 +124,6 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (!forwardDocCreated)
                     forwardDocCreated = this.pvdtBreakDownIndentDetails.AsEnumerable().Where<DataRow>(o => o.Field<bool>("ForwardDocCreated") == true).Count() > 0 ? true : false;
 
-                if (forwardDocCreated)
-                    this.btnDelete.Enabled = false;
-
                 if (this.pvdtEquipmentCareDetails.Rows.Count > 0)
                 {
                     this.rbtnOnTodayDue.Enabled = false;
@@ -144,7 +141,6 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     object lvoGetCount = BLLGlobalFunction.ExecuteQuery(lvsQuery, VellaNo.Global.GlobalRepository.Execute.Scaler);
                     if (Convert.ToInt16(lvoGetCount) > 0)
                     {
-                        this.btnDelete.Enabled = false;
                         this.isEquipmentParameter = true;
                     }
                 }
@@ -307,6 +303,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                                         srStockIssue.BatchDetails.DefaultView.RowFilter = "ReferenceUniqueId = -1";
                                     break;
                             }
+                            foreach (DataGridViewRow lvdgvrItem in srStockIssue.DetailGrid.DataGridView.Rows)
+                                if (!lvdgvrItem.IsNewRow && srStockIssue.BatchDetails.Select("ReferenceUniqueId = " + lvdgvrItem.Cells["UniqueId"].Value + " AND Quantity > 0").Length == 0)
+                                    this.InsertBatchOfItemWithoutBatch(lvdgvrItem.Index);
                         }
                         else
                         {
@@ -331,6 +330,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 {
                     case ("RATE"):
                     case ("QUANTITY"):
+                        this.InsertBatchOfItemWithoutBatch(e.RowIndex);
                         base.CalculateFinanceAmount();
                         break;
                 }

@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Text;
+using VellaNo.Global;
 using VellaNo.Business.Entitites;
 using VellaNo.Stubs.SqlServer;
 
@@ -96,6 +100,74 @@ namespace VellaNo.Business.Logic
             return Convert.ToInt32(db.ExecuteScalar("SELECT COALESCE(MAX(DocumentNo), 0) + 1 FROM " + tableName +
                 " WHERE CompanyMasterId = @p0 AND BranchGodownMasterId = @p1 AND CategoryMasterId = @p2 AND YearId = @p3",
                 entity.CompanyMasterId, entity.BranchGodownMasterId, entity.CategoryMasterId, entity.YearId));
+        }
+
+        /// <summary>
+        /// The entity of the first row of a query (its columns matched by name, case aside, to the properties); null when none.
+        /// db may be null: the query then opens its own connection.
+        /// </summary>
+        public static T GetObject<T>(SqlServerConnection db, string sql, params object[] values) where T : class, new()
+        {
+            DataTable lvdtResult = db == null ? GetDataTable(sql, values) : db.GetDataTable(sql, values);
+            if (lvdtResult.Rows.Count == 0)
+                return null;
+            T lvEntity = new T();
+            Fill(lvdtResult.Rows[0], lvEntity);
+            return lvEntity;
+        }
+
+        /// <summary>
+        /// Sets each property of the entity that a column of the row names (case aside) and holds a value for.
+        /// </summary>
+        public static void Fill(DataRow row, object entity)
+        {
+            foreach (DataColumn lvColumn in row.Table.Columns)
+            {
+                PropertyInfo lvProperty = entity.GetType().GetProperty(lvColumn.ColumnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (lvProperty == null || !lvProperty.CanWrite || row.IsNull(lvColumn))
+                    continue;
+                Type lvType = Nullable.GetUnderlyingType(lvProperty.PropertyType) ?? lvProperty.PropertyType;
+                lvProperty.SetValue(entity, lvType.IsInstanceOfType(row[lvColumn]) ? row[lvColumn] : Convert.ChangeType(row[lvColumn], lvType, CultureInfo.InvariantCulture));
+            }
+        }
+
+        /// <summary>
+        /// Saves the header UDF values of a document into its table tableName + "UDF": on insert a row of
+        /// entity.UDFColumnNames (the id column first) with the id and entity.UDFString; on update entity.UDFString as the SET list.
+        /// </summary>
+        public static void SaveUdf(SqlServerConnection db, string tableName, decimal id, TransactionEntity entity, GlobalRepository.Mode mode)
+        {
+            string lvColumns = (entity.UDFColumnNames ?? tableName + "Id").Trim().TrimEnd(',');
+            if (mode == GlobalRepository.Mode.Insert)
+                db.ExecuteNonQuery("INSERT INTO " + tableName + "UDF (" + lvColumns + ") VALUES (@p0" +
+                    (string.IsNullOrEmpty(entity.UDFString) ? string.Empty : ", " + entity.UDFString) + ")", id);
+            else if (!string.IsNullOrEmpty(entity.UDFString))
+                db.ExecuteNonQuery("UPDATE " + tableName + "UDF SET " + entity.UDFString + " WHERE " + lvColumns.Split(',')[0] + " = @p0", id);
+        }
+
+        /// <summary>
+        /// The header UDF row of a document (table tableName + "UDF", id column tableName + "Id"), for entity.UserDefinedFields (db may be null).
+        /// </summary>
+        public static DataTable ReadUdf(SqlServerConnection db, string tableName, decimal id)
+        {
+            string lvSql = "SELECT * FROM " + tableName + "UDF WHERE " + tableName + "Id = @p0";
+            return db == null ? GetDataTable(lvSql, id) : db.GetDataTable(lvSql, id);
+        }
+
+        /// <summary>
+        /// Stores the audit record of a change: the entry as it was (the trace object's properties and the trace data set's XML).
+        /// </summary>
+        public static void SaveTrace(SqlServerConnection db, short formId, string tableName, decimal id, TransactionEntity traceObject, DataSet traceData)
+        {
+            StringBuilder lvsbTrace = new StringBuilder();
+            if (traceObject != null)
+                foreach (PropertyInfo lvProperty in traceObject.GetType().GetProperties())
+                    if (lvProperty.PropertyType.IsValueType || lvProperty.PropertyType == typeof(string))
+                        lvsbTrace.AppendLine(lvProperty.Name + "=" + Convert.ToString(lvProperty.GetValue(traceObject), CultureInfo.InvariantCulture));
+            if (traceData != null)
+                lvsbTrace.Append(traceData.GetXml());
+            db.ExecuteNonQuery("INSERT INTO TraceInformation (FormId, TableName, UniqueId, UserId, TraceData) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                formId, tableName, id, SessionInformation.UserId, lvsbTrace.ToString());
         }
     }
 }

@@ -8,7 +8,8 @@ using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
-using VellaNo.Global.GlobalRepository;
+using VellaNo.Global;
+using static VellaNo.Global.GlobalRepository;
 namespace VellaNo.Presentation.Windows.Maintenance
 {
     public sealed partial class winfPrevCareAndRec
@@ -55,6 +56,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
+                EnableDisableDetailControl(true);
+                btnGetDataBreakDownIndent.Enabled = btnGetDataEquipmentCareDetails.Enabled = btnGetDataEquipmentOrParameterWise.Enabled = true;
+                rbtnEquipmentWiseParameter.Enabled = rbtnParameterWiseEquipment.Enabled = rbtnOnTodayDue.Enabled = rbtnTillTodayDue.Enabled = true;
                 return true;
             }
             catch (Exception ex)
@@ -163,6 +167,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
+                isEquipmentParameter = false;
                 oPrevCareAndRec = BLLPrevCareAndRec.GetObject(Convert.ToInt32(txtDocNo.Text), TransactionProperties.CompanyMasterId, TransactionProperties.BranchGodownMasterId, TransactionProperties.CategoryMasterId, YearId);
                 if (oPrevCareAndRec.PrevCareAndRecId > 0)
                 {

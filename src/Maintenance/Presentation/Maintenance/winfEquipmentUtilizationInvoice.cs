@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
 using VellaNo.Business.Logic;
-using VellaNo.Business.Reports;
 using VellaNo.Global;
 namespace VellaNo.Presentation.Windows.Maintenance
 {
@@ -17,7 +16,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
     {
         #region Private Fields
         private VellaNo.Business.Entitites.EquipmentUtilizationInvoice oEquipmentUtilizationInvoice;
-        private VellaNo.Business.Entitites.EquipmentUtilizationInvoice oEquipmentUtilizationInvoiceTraceInformation;
+        private VellaNo.Business.Entitites.EquipmentUtilizationInvoice oEquipmentUtilizationInvoiceTraceInformation = new Business.Entitites.EquipmentUtilizationInvoice();
         DataSet pvdsEquipmentUtilizationInvoiceUDFTraceInformation;
         DataSet pvdsEquipmentUtilizationInvoiceTraceInformation;
         DataTable pvdtEquipmentUtilizationInvoiceEquipmentDetails;
@@ -590,6 +589,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         }
                     }
 
+                    dgvUtilizationDetails.DataGridView["Quantity", rowIndex].Value = quantity;
                     dgvUtilizationDetails.DataGridView.CalculateDiscountAmount(dgvUtilizationDetails.DataGridView.Columns["DiscountRate"].Index, rowIndex);
                     dgvUtilizationDetails.DataGridView.CalculateDiscountAmount(dgvUtilizationDetails.DataGridView.Columns["DiscountAmount"].Index, rowIndex);
 
@@ -598,7 +598,6 @@ namespace VellaNo.Presentation.Windows.Maintenance
                                                         , Convert.ToDecimal(dgvUtilizationDetails.DataGridView["DiscountAmount", rowIndex].Value)
                                                         , GlobalRepository.FormMode.Add);
                     dgvUtilizationDetails.DataGridView["Amount", rowIndex].Value = amount;
-                    dgvUtilizationDetails.DataGridView["Quantity", rowIndex].Value = quantity;
                     dgvUtilizationDetails.DataGridView["ItemAmount", rowIndex].Value = amount; ;
                 }
             }

@@ -86,7 +86,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                this.txtEquipmentName.Search.Condition = "EM.BranchGodownMasterId = " + this.TransactionProperties.BranchGodownMasterId + "AND EM.DivisionMasterId = " +
+                this.txtEquipmentName.Search.Condition = "EM.BranchGodownMasterId = " + this.TransactionProperties.BranchGodownMasterId + " AND EM.DivisionMasterId = " +
                                                         this.TransactionProperties.DivisionMasterId +
                                                         " AND EM.PurchaseDate <= '" + TransactionProperties.DocumentDate.Date.ToString("yyyy/MM/dd") + "' AND ISNULL( ( SELECT TOP 1 1 FROM EquipmentTransferDetails ETD " +
                                                         "INNER JOIN EquipmentTransfer ET ON ET.EquipmentTransferId = ETD.EquipmentTransferId WHERE ETD.EquipmentMasterId = EM.EquipmentMasterId " +
@@ -107,7 +107,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 {
                     string colName = this.dgvEquipmentTransferDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper();
 
-                    if (colName == "DIVISIONNAME" || colName == "BRANCHNAME")
+                    if (colName == "DIVISIONNAME" || colName == "BRANCHNAME" || colName == "LOCATION" || colName == "EQUIPMENTGROUP")
                     {
                         this.checkLocationChanged(e.RowIndex);
                     }
@@ -261,6 +261,8 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 this.dgvEquipmentTransferDetails.DataGridView.GenerateColumns(ref this.pvdtEquipmentTransferDetails, this.FormId, GlobalRepository.GridNames.EquipmentTransfer, "SerialNo",
                                                                               false);
                 this.dgvEquipmentTransferDetails.DataGridView.Columns["Check"].ReadOnly = true;
+                this.FetchColunmFromEquipmentMaster("Location");
+                this.FetchColunmFromEquipmentMaster("EquipmentGroup");
             }
             catch (Exception)
             {

@@ -1,5 +1,4 @@
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Resources;
 using VellaNo.Presentation.Windows;
 using System.Drawing;
 using CM = VellaNo.Presentation.Windows;
@@ -865,6 +864,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             this.srStockIssue.TabIndex = 1;
             this.srStockIssue.TotalItemQuantityValidation = true;
             this.srStockIssue.ValidateBatchNo = false;
+            this.srStockIssue.Validating += new System.ComponentModel.CancelEventHandler(this.srStockIssue_Validating);
             // 
             // lblEquipmentTitle
             // 

@@ -1,0 +1,139 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VellaNo.Business.Logic;
+using VellaNo.Presentation.Windows.Controls;
+using Xunit;
+
+namespace VellaNo.Tests
+{
+    /// <summary>
+    /// The equipment utilization invoice screen, driven as a user would, against the seed rows: utilization entry 2
+    /// (rows 542, 543 of the excavator, 544 of the crane for Apex; 545 of the crane for Bharat) and invoice 1.
+    /// </summary>
+    public class EquipmentUtilizationInvoiceTests
+    {
+        #region Helpers
+        static Form Open()
+        {
+            Form lvForm = FormDriver.Open("EquipmentUtilizationInvoice");
+            FormDriver.Click(lvForm, "btnAdd");
+            return lvForm;
+        }
+
+        static CMDataGridView Grid(Form form, string name)
+        {
+            return FormDriver.Find<CMDataGridViewDescriptive>(form, name).DataGridView;
+        }
+
+        /// <summary>Picks a row in a lookup box and leaves it.</summary>
+        static void Pick(Form form, string textBox, string text)
+        {
+            FormDriver.OnDialog = FormDriver.PickRow(text);
+            FormDriver.Run(() =>
+            {
+                CMTextBox lvBox = (CMTextBox)form.Controls.Find(textBox, true).First();
+                lvBox.ShowSearch();
+                typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lvBox, new object[] { new CancelEventArgs() });
+            });
+        }
+
+        /// <summary>Adds an equipment row through its lookup: the party's pending rows of it come.</summary>
+        static void AddEquipment(Form form, string equipmentName)
+        {
+            FormDriver.OnDialog = FormDriver.PickRow(equipmentName);
+            FormDriver.Run(() =>
+            {
+                CMDataGridView lvGrid = Grid(form, "dgvEquipmentDetails");
+                lvGrid.CurrentCell = lvGrid["EquipmentName", lvGrid.NewRowIndex];
+                lvGrid.BeginEdit(true);
+            });
+        }
+
+        /// <summary>Edits a cell of the utilization row of a utilization details id as a user would; false when the edit is refused.</summary>
+        static bool Edit(Form form, decimal utilizationDetailsId, string column, object value)
+        {
+            return FormDriver.Run(() =>
+            {
+                CMDataGridView lvGrid = Grid(form, "dgvUtilizationDetails");
+                lvGrid.CurrentCell = lvGrid.Rows.Cast<DataGridViewRow>().First(o => Convert.ToDecimal(o.Cells["EquipmentUtilizationDetailsId"].Value) == utilizationDetailsId).Cells[column];
+                if (!lvGrid.BeginEdit(true))
+                    return false;
+                if (lvGrid.EditingControl is ComboBox)
+                    ((ComboBox)lvGrid.EditingControl).SelectedItem = value;
+                else if (lvGrid.EditingControl != null)
+                    lvGrid.EditingControl.Text = Convert.ToString(value);
+                else
+                {
+                    ((IDataGridViewEditingCell)lvGrid.CurrentCell).EditingCellFormattedValue = value;
+                    lvGrid.NotifyCurrentCellDirty(true);
+                }
+                return lvGrid.EndEdit();
+            });
+        }
+
+        static DataTable Query(string sql, params object[] values)
+        {
+            return DataAccess.GetDataTable(sql, values);
+        }
+
+        /// <summary>Saves a new invoice of Apex for rows 542 (270 minutes, 10% discount) and 543 (75 minutes) at 500 an hour, GST 18%.</summary>
+        static decimal SaveApexInvoice(Form form)
+        {
+            Pick(form, "txtPartyName", "Apex Constructions");
+            AddEquipment(form, "Excavator JCB 220");
+            Edit(form, 542, "Selection", true);
+            Edit(form, 542, "DiscountRate", 10);
+            Edit(form, 542, "Rate", 500);
+            Edit(form, 542, "RatePer", "Hours");
+            Edit(form, 543, "Selection", true);
+            Edit(form, 543, "Rate", 500);
+            Edit(form, 543, "RatePer", "Hours");
+            Pick(form, "txtTransactionType", "GST 18%");
+            FormDriver.Messages.Clear();
+            FormDriver.Click(form, "btnSave");
+            return Convert.ToDecimal(DataAccess.ExecuteScalar("SELECT MAX(EquipmentUtilizationInvoiceId) FROM EquipmentUtilizationInvoice"));
+        }
+        #endregion
+
+        [Fact]
+        public void NewInvoiceBillsThePartysPendingRows()
+        {
+            Form lvForm = Open();
+            decimal lvId = 0;
+            try
+            {
+                lvId = SaveApexInvoice(lvForm);
+                DataRow lvInvoice = Query("SELECT * FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId).Rows[0];
+                Assert.Equal(11m, lvInvoice["PartyAccountMasterId"]);
+                Assert.Equal(1m, lvInvoice["TransporterMasterId"]);
+                Assert.Equal(3250m, lvInvoice["GrossAmount"]);
+                Assert.Equal(3835m, lvInvoice["NetAmount"]);
+                Assert.Contains(FormDriver.Messages, o => o.Contains(lvInvoice["DocumentNo"].ToString()));
+                Assert.Equal(new[] { "2250.00 Hours 5.000", "1000.00 Hours 2.000" }, Query("SELECT Amount, RatePer, Quantity FROM EquipmentUtilizationInvoiceDetails WHERE EquipmentUtilizationInvoiceId = @p0 ORDER BY SerialNo", lvId)
+                    .AsEnumerable().Select(o => o[0] + " " + o[1] + " " + o[2]));
+                Assert.Equal("Kiran", Query("SELECT UDF_Operator_354 FROM EquipmentUtilizationInvoiceDetailsUDF U INNER JOIN EquipmentUtilizationInvoiceDetails D ON D.EquipmentUtilizationInvoiceDetailsId = U.EquipmentUtilizationInvoiceDetailsId WHERE D.EquipmentUtilizationDetailsId = 543").Rows[0][0]);
+                Assert.Equal(3835m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0 AND AccountMasterId = 11 AND CreditDebit = 'Credit'", lvId));
+                Assert.Equal(3835m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoicePaymentTerm WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
+                Assert.Equal(0, BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet(221, DateTime.Today, "", 11, 102).Rows.Count);
+
+                Form lvUtilization = FormDriver.Open("EquipmentUtilization");
+                FormDriver.Run(() => FormDriver.Find<CMTextBox>(lvUtilization, "txtDocNo").Text = "2");
+                FormDriver.Click(lvUtilization, "btnRetrieve");
+                FormDriver.Messages.Clear();
+                FormDriver.Click(lvUtilization, "btnDelete");
+                FormDriver.Close(lvUtilization);
+                Assert.Contains(FormDriver.Messages, o => o.Contains("Invoice Done"));
+            }
+            finally
+            {
+                FormDriver.Close(lvForm);
+                if (lvId > 551)
+                    BLLEquipmentUtilizationInvoice.Delete(lvId);
+            }
+        }
+    }
+}

@@ -319,6 +319,14 @@ namespace VellaNo.Presentation.Windows.Controls
 
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
+            // Mono's grid raises no RowValidating: the row that the user leaves is validated here, as .NET does.
+            if (!pvInternal && rowIndex >= 0 && CurrentCell != null && CurrentCell.RowIndex != rowIndex && CurrentCell.RowIndex < Rows.Count)
+            {
+                DataGridViewCellCancelEventArgs lvArgs = new DataGridViewCellCancelEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+                OnRowValidating(lvArgs);
+                if (lvArgs.Cancel)
+                    return false;
+            }
             if (rowIndex >= 0 && rowIndex == NewRowIndex && !pvInternal && (throughMouseClick || rowIndex > 0))
                 AddTableRow();
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);

@@ -506,6 +506,7 @@ namespace VellaNo.Presentation.Windows.Controls
             base.OnLoad(e);
             if (UserDefinedFields != null && UserDefinedFields.Rows.Count > 0 && !tabctrlTransactionTabs.TabPages.Contains(tabpgUserDefinedFields))
                 tabctrlTransactionTabs.TabPages.Add(tabpgUserDefinedFields);
+            ActiveControl = txtDocNo;
         }
 
         /// <summary>

@@ -67,6 +67,7 @@ namespace VellaNo.Presentation.Windows.Controls
             try
             {
                 dgvOptions.EndEdit();
+                BindingContext[pvdtOptions].EndCurrentEdit();
                 BLLTransactionTemplate.SaveFormOptions(pvdtOptions);
                 DialogResult = DialogResult.OK;
             }

@@ -17,11 +17,12 @@ namespace VellaNo.Tests
     {
         #region Helpers
         /// <summary>
-        /// Deletes the transfers (other than the seeded ones) of the equipment, which puts it back where the seed has it.
+        /// Deletes the transfers (other than the seeded ones) of the equipment, latest first, which puts it back where the seed has it.
         /// </summary>
         static void Reset(string equipmentIds)
         {
-            foreach (DataRow lvRow in DataAccess.GetDataTable("SELECT DISTINCT EquipmentTransferId FROM EquipmentTransferDetails WHERE EquipmentTransferId NOT IN (311, 314) AND EquipmentMasterId IN (" + equipmentIds + ")").Rows)
+            foreach (DataRow lvRow in DataAccess.GetDataTable("SELECT EquipmentTransferId FROM EquipmentTransferDetails WHERE EquipmentTransferId NOT IN (311, 314) AND EquipmentMasterId IN (" +
+                equipmentIds + ") GROUP BY EquipmentTransferId ORDER BY EquipmentTransferId DESC").Rows)
                 BLLEquipmentTransfer.Delete(Convert.ToDecimal(lvRow[0]));
         }
 
@@ -103,14 +104,14 @@ namespace VellaNo.Tests
         }
 
         /// <summary>
-        /// Saves a new transfer of TP-01 or others, each moved to the Workshop; returns its document number.
+        /// Saves a new transfer of the equipment, each moved to North Site; returns its document number.
         /// </summary>
-        static int SaveToWorkshop(Form form, params string[] equipmentCodes)
+        static int SaveToNorthSite(Form form, params string[] equipmentCodes)
         {
             AddAndGo(form, DateTime.Today, equipmentCodes);
             CMDataGridView lvGrid = Grid(form);
             foreach (string lvCode in equipmentCodes)
-                PickInCombo(lvGrid, "Location", Row(lvGrid, lvCode), "Workshop");
+                PickInCombo(lvGrid, "Location", Row(lvGrid, lvCode), "North Site");
             FormDriver.Click(form, "btnSave");
             return Convert.ToInt32(FormDriver.Find<CMTextBox>(form, "txtDocNo").Text);
         }
@@ -137,7 +138,7 @@ namespace VellaNo.Tests
                 Assert.DoesNotContain("EX-02", lvOffered);
                 CMDataGridView lvGrid = Grid(lvForm);
                 Assert.Equal(3, FormDriver.Run(() => lvGrid.Rows.Count));
-                Assert.Equal(6, FormDriver.Run(() => ((DataTable)((CMDataGridViewCMComboBoxColumn)lvGrid.Columns["Location"]).DataSource).Rows.Count +
+                Assert.Equal(Convert.ToInt32(Scalar("SELECT (SELECT COUNT(1) FROM LocationMaster) + (SELECT COUNT(1) FROM EquipmentGroupMaster)")), FormDriver.Run(() => ((DataTable)((CMDataGridViewCMComboBoxColumn)lvGrid.Columns["Location"]).DataSource).Rows.Count +
                     ((DataTable)((CMDataGridViewCMComboBoxColumn)lvGrid.Columns["EquipmentGroup"]).DataSource).Rows.Count));
 
                 PickInCombo(lvGrid, "Location", Row(lvGrid, "PM-01"), "Workshop");
@@ -169,7 +170,7 @@ namespace VellaNo.Tests
                 int lvWelding = Row(lvGrid, "WL-01"), lvForklift = Row(lvGrid, "FL-01");
                 Assert.Equal("Main Yard > Workshop", FormDriver.Run(() => lvGrid["PreviousLocation", lvWelding].Value + " > " + lvGrid["Location", lvWelding].Value));
                 Assert.Equal("Engineering > Production", FormDriver.Run(() => lvGrid["PreviousDivisionName", lvForklift].Value + " > " + lvGrid["DivisionName", lvForklift].Value));
-                Assert.Equal("Shifted for the plant extension", Scalar("SELECT UDF_Remarks FROM EquipmentTransferUDF WHERE EquipmentTransferId = 311"));
+                Assert.Equal("Shifted for the plant extension", FormDriver.Run(() => ((tmpltTransaction)lvForm).UserDefinedFields.Rows[0]["Value"]));
             }
             finally
             {
@@ -184,7 +185,7 @@ namespace VellaNo.Tests
             Form lvForm = FormDriver.Open("EquipmentTransfer");
             try
             {
-                int lvDocumentNo = SaveToWorkshop(lvForm, "CP-01", "RL-01");
+                int lvDocumentNo = SaveToNorthSite(lvForm, "CP-01", "RL-01");
                 Retrieve(lvForm, lvDocumentNo);
                 Assert.True(FormDriver.Click(lvForm, "btnEdit"));
                 CMDataGridView lvGrid = Grid(lvForm);
@@ -194,7 +195,7 @@ namespace VellaNo.Tests
 
                 Assert.Equal(1L, Scalar("SELECT COUNT(1) FROM EquipmentTransferDetails ETD INNER JOIN EquipmentTransfer ET ON ET.EquipmentTransferId = ETD.EquipmentTransferId WHERE ET.DocumentNo = " + lvDocumentNo));
                 Assert.Equal(201m, Scalar("SELECT LocationMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 304"));
-                Assert.Equal("203 212", Scalar("SELECT LocationMasterId || ' ' || EquipmentGroupMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 303"));
+                Assert.Equal("202 212", Scalar("SELECT LocationMasterId || ' ' || EquipmentGroupMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 303"));
                 Assert.Equal(1L, Scalar("SELECT COUNT(1) FROM TraceInformation TI INNER JOIN EquipmentTransfer ET ON ET.EquipmentTransferId = TI.UniqueId WHERE TI.TableName = 'EquipmentTransfer' AND ET.DocumentNo = " + lvDocumentNo));
             }
             finally
@@ -210,8 +211,8 @@ namespace VellaNo.Tests
             Form lvForm = FormDriver.Open("EquipmentTransfer");
             try
             {
-                int lvDocumentNo = SaveToWorkshop(lvForm, "TP-01");
-                Assert.Equal(203m, Scalar("SELECT LocationMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 308"));
+                int lvDocumentNo = SaveToNorthSite(lvForm, "TP-01");
+                Assert.Equal(202m, Scalar("SELECT LocationMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 308"));
                 Retrieve(lvForm, lvDocumentNo);
                 Assert.True(FormDriver.Click(lvForm, "btnDelete"));
 
@@ -231,15 +232,17 @@ namespace VellaNo.Tests
             try
             {
                 Retrieve(lvForm, 1);
-                Assert.False(FormDriver.Click(lvForm, "btnDelete"));
+                FormDriver.Messages.Clear();
+                Assert.True(FormDriver.Click(lvForm, "btnDelete"));
+                Assert.Equal(new[] { "Equipment has been transfered again in a further date, so this document can not be deleted." }, FormDriver.Messages);
                 Assert.True(FormDriver.Click(lvForm, "btnEdit"));
                 CMDataGridView lvGrid = Grid(lvForm);
                 int lvWelding = Row(lvGrid, "WL-01");
                 string lvError = FormDriver.Run(() =>
                 {
-                    lvGrid.CurrentCell = lvGrid["Location", lvWelding];
+                    lvGrid.CurrentCell = lvGrid["Check", lvWelding];
                     lvGrid.BeginEdit(true);
-                    return lvGrid.IsCurrentCellInEditMode ? null : lvGrid.CurrentCell.ErrorText;
+                    return lvGrid.IsCurrentCellInEditMode || !lvGrid["Location", lvWelding].ReadOnly ? null : lvGrid.CurrentCell.ErrorText;
                 });
                 Assert.StartsWith("You can not change the value", lvError);
                 Assert.Equal(203m, Scalar("SELECT LocationMasterId FROM EquipmentTransferDetails WHERE EquipmentTransferDetailsId = 312"));

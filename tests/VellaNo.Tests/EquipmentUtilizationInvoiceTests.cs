@@ -75,6 +75,15 @@ namespace VellaNo.Tests
             });
         }
 
+        static void ShowTab(Form form, string tabPage)
+        {
+            FormDriver.Run(() =>
+            {
+                TabControl lvTabs = (TabControl)form.Controls.Find("tabctrlTransactionTabs", true).First();
+                lvTabs.SelectedTab = lvTabs.TabPages[tabPage];
+            });
+        }
+
         static DataTable Query(string sql, params object[] values)
         {
             return DataAccess.GetDataTable(sql, values);
@@ -135,5 +144,183 @@ namespace VellaNo.Tests
                     BLLEquipmentUtilizationInvoice.Delete(lvId);
             }
         }
-    }
+    
+        [Fact]
+        public void RetrieveShowsTheInvoiceAsSaved()
+        {
+            Form lvForm = FormDriver.Open("EquipmentUtilizationInvoice");
+            try
+            {
+                FormDriver.Run(() => FormDriver.Find<CMTextBox>(lvForm, "txtDocNo").Text = "1");
+                FormDriver.Click(lvForm, "btnRetrieve");
+                FormDriver.Run(() =>
+                {
+                    tmpltTransaction lvScreen = (tmpltTransaction)lvForm;
+                    Assert.Equal("Apex Constructions", FormDriver.Find<CMTextBox>(lvForm, "txtPartyName").Text);
+                    Assert.Equal(9440m, FormDriver.Find<CMTaxStructure>(lvForm, "ttTaxStructure").NetAmount);
+                    Assert.Equal(new[] { "8000.00 Hours Mohan" }, Grid(lvForm, "dgvUtilizationDetails").Rows.Cast<DataGridViewRow>()
+                        .Select(o => string.Format("{0:0.00} {1} {2}", o.Cells["Amount"].Value, o.Cells["RatePer"].Value, o.Cells["UDF_Operator_354"].Value)));
+                    Assert.Equal(Query("SELECT AccountMasterId, CreditDebit, Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = 551 ORDER BY 1")
+                        .AsEnumerable().Select(o => o[0] + " " + o[1] + " " + o[2]), lvScreen.FinanceEffect.AsEnumerable().OrderBy(o => o["AccountMasterId"]).Select(o => o["AccountMasterId"] + " " + o["CreditDebit"] + " " + o["Amount"]));
+                    DataRow lvTerm = FormDriver.Find<CMPaymentTerms>(lvForm, "ptPaymentTerms").GridSource.Rows[0];
+                    Assert.Equal("Invoice 9440.00", lvTerm["EventName"] + " " + lvTerm["Amount"]);
+                });
+            }
+            finally
+            {
+                FormDriver.Close(lvForm);
+            }
+        }
+
+        [Fact]
+        public void EditUnselectedRowLeavesTheInvoice()
+        {
+            Form lvForm = Open();
+            decimal lvId = 0;
+            try
+            {
+                lvId = SaveApexInvoice(lvForm);
+                FormDriver.Click(lvForm, "btnRetrieve");
+                FormDriver.Click(lvForm, "btnEdit");
+                Edit(lvForm, 543, "Selection", false);
+                FormDriver.Click(lvForm, "btnSave");
+                Assert.Equal(new object[] { 2250m, 2655m }, Query("SELECT GrossAmount, NetAmount FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId).Rows[0].ItemArray);
+                Assert.Equal(542m, DataAccess.ExecuteScalar("SELECT EquipmentUtilizationDetailsId FROM EquipmentUtilizationInvoiceDetails WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
+                Assert.Equal(2655m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0 AND CreditDebit = 'Credit'", lvId));
+                Assert.Equal(2655m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoicePaymentTerm WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
+                Assert.Equal(543m, BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet(221, DateTime.Today, "", 11, 102).Rows[0]["EquipmentUtilizationDetailsId"]);
+                Assert.Equal(1L, DataAccess.ExecuteScalar("SELECT COUNT(1) FROM TraceInformation WHERE FormId = 102 AND UniqueId = @p0", lvId));
+            }
+            finally
+            {
+                FormDriver.Close(lvForm);
+                if (lvId > 551)
+                    BLLEquipmentUtilizationInvoice.Delete(lvId);
+            }
+        }
+
+        [Fact]
+        public void DeleteMakesTheRowsPendingAgain()
+        {
+            Form lvForm = Open();
+            decimal lvId = 0;
+            try
+            {
+                lvId = SaveApexInvoice(lvForm);
+                FormDriver.Click(lvForm, "btnRetrieve");
+                FormDriver.Click(lvForm, "btnDelete");
+                Assert.Equal(0L, DataAccess.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
+                Assert.Equal(2, BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet(221, DateTime.Today, "", 11, 102).Rows.Count);
+            }
+            finally
+            {
+                FormDriver.Close(lvForm);
+                if (lvId > 551)
+                    BLLEquipmentUtilizationInvoice.Delete(lvId);
+            }
+        }
+
+        [Fact]
+        public void TermsOfTheUtilizationEntryFillTheInvoice()
+        {
+            Form lvForm = Open();
+            decimal lvId = 0;
+            try
+            {
+                Pick(lvForm, "txtPartyName", "Apex Constructions");
+                AddEquipment(lvForm, "Excavator JCB 220");
+                Edit(lvForm, 542, "Selection", true);
+                FormDriver.OnDialog = o => DialogResult.OK;
+                ShowTab(lvForm, "tabpgTermsandCondition");
+                FormDriver.Click(lvForm, "btnTermsAndConditionView");
+                ShowTab(lvForm, "tabpgGeneralDetails");
+                Edit(lvForm, 542, "Rate", 500);
+                Edit(lvForm, 542, "RatePer", "Hours");
+                FormDriver.Click(lvForm, "btnSave");
+                lvId = Convert.ToDecimal(DataAccess.ExecuteScalar("SELECT MAX(EquipmentUtilizationInvoiceId) FROM EquipmentUtilizationInvoice"));
+                DataRow lvTerms = Query("SELECT Terms1, Terms2 FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId).Rows[0];
+                Assert.Contains("Operator and fuel by the hirer.", lvTerms[0].ToString());
+                Assert.Contains("Minimum billing of one hour a day.", lvTerms[1].ToString());
+            }
+            finally
+            {
+                FormDriver.Close(lvForm);
+                if (lvId > 551)
+                    BLLEquipmentUtilizationInvoice.Delete(lvId);
+            }
+        }
+
+        [Fact]
+        public void RowOpenedInAnotherWindowIsRefused()
+        {
+            Form lvUtilization = FormDriver.Open("EquipmentUtilization");
+            Form lvForm = null;
+            try
+            {
+                FormDriver.Run(() => FormDriver.Find<CMTextBox>(lvUtilization, "txtDocNo").Text = "2");
+                FormDriver.Click(lvUtilization, "btnRetrieve");
+                FormDriver.Click(lvUtilization, "btnEdit");
+                lvForm = Open();
+                Pick(lvForm, "txtPartyName", "Apex Constructions");
+                AddEquipment(lvForm, "Excavator JCB 220");
+                FormDriver.Messages.Clear();
+                Assert.False(Edit(lvForm, 542, "Selection", true));
+                Assert.Contains(FormDriver.Messages, o => o.Contains("another window (admin"));
+                Assert.Equal(((tmpltTransaction)lvUtilization).LoginDetailsTransactionId, DataAccess.ExecuteScalar("SELECT LoginDetailsTransactionId FROM EquipmentUtilization WHERE EquipmentUtilizationId = 541"));
+            }
+            finally
+            {
+                if (lvForm != null)
+                    FormDriver.Close(lvForm);
+                FormDriver.Close(lvUtilization);
+            }
+        }
+
+        [Fact]
+        public void RefusalsSaveNothing()
+        {
+            object lvCount = DataAccess.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilizationInvoice");
+            Form lvForm = Open();
+            try
+            {
+                FormDriver.Click(lvForm, "btnSave");
+                CMTextBox lvParty = FormDriver.Find<CMTextBox>(lvForm, "txtPartyName");
+                Assert.Equal("Party Name is compulsory.", FormDriver.Run(() => ((ErrorProvider)typeof(CMTextBox).GetField("oErrorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lvParty)).GetError(lvParty)));
+
+                Pick(lvForm, "txtPartyName", "Apex Constructions");
+                AddEquipment(lvForm, "Mobile Crane 25T");
+                FormDriver.Click(lvForm, "btnSave");
+                Assert.Contains("There is no data to save.", FormDriver.Messages);
+
+                Edit(lvForm, 544, "Selection", true);
+                Assert.False(Edit(lvForm, 544, "RatePer", "Hours"));
+                Assert.Contains("OutputQuantity", FormDriver.Run(() => Grid(lvForm, "dgvUtilizationDetails").CurrentCell.ErrorText));
+                FormDriver.Run(() => Grid(lvForm, "dgvUtilizationDetails").CancelEdit());
+
+                Edit(lvForm, 544, "Rate", 100);
+                Edit(lvForm, 544, "RatePer", "PerOutPut");
+                FormDriver.Run(() => FormDriver.Find<CMPaymentTerms>(lvForm, "ptPaymentTerms").GridSource.Rows[0]["PaidAmount"] = 99999m);
+                FormDriver.Messages.Clear();
+                FormDriver.Click(lvForm, "btnSave");
+                Assert.Contains("GrossAmount should be greater than PaidAmount.", FormDriver.Messages);
+
+                FormDriver.Click(lvForm, "btnRefresh");
+                FormDriver.Click(lvForm, "btnAdd");
+                Pick(lvForm, "txtPartyName", "Bharat Infra Projects");
+                AddEquipment(lvForm, "Mobile Crane 25T");
+                Edit(lvForm, 545, "Selection", true);
+                Edit(lvForm, 545, "Rate", 100);
+                Edit(lvForm, 545, "RatePer", "Hours");
+                Pick(lvForm, "txtTransactionType", "GST 18%");
+                FormDriver.Messages.Clear();
+                FormDriver.Click(lvForm, "btnSave");
+                Assert.Contains(FormDriver.Messages, o => o.StartsWith("GSTNo"));
+                Assert.Equal(lvCount, DataAccess.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilizationInvoice"));
+            }
+            finally
+            {
+                FormDriver.Close(lvForm);
+            }
+        }
+}
 }

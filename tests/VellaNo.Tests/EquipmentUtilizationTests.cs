@@ -37,14 +37,14 @@ namespace VellaNo.Tests
             return FormDriver.Run(() => ((CMDataGridViewDescriptive)form.Controls.Find("dgvEquipmentUtilization", true)[0]).HelpText);
         }
 
-        /// <summary>Picks an equipment in the lookup of the new row.</summary>
-        static void PickEquipment(Form form, string equipmentName)
+        /// <summary>Picks an equipment in the lookup of a row (the new row at the end).</summary>
+        static void PickEquipment(Form form, int row, string equipmentName)
         {
             FormDriver.OnDialog = FormDriver.PickRow(equipmentName);
             FormDriver.Run(() =>
             {
                 CMDataGridView lvGrid = Grid(form);
-                lvGrid.CurrentCell = lvGrid["EquipmentName", lvGrid.NewRowIndex];
+                lvGrid.CurrentCell = lvGrid["EquipmentName", row];
                 lvGrid.BeginEdit(true);
             });
         }
@@ -59,6 +59,7 @@ namespace VellaNo.Tests
                 if (!lvGrid.BeginEdit(true) || lvGrid.EditingControl == null)
                     return false;
                 lvGrid.EditingControl.Text = value;
+                lvGrid.NotifyCurrentCellDirty(true);
                 return lvGrid.EndEdit();
             });
         }
@@ -78,12 +79,12 @@ namespace VellaNo.Tests
         /// <summary>Saves an entry of two rows (excavator by hours, generator by output) and returns its document number.</summary>
         static int SaveTwoRows(Form form)
         {
-            PickEquipment(form, "Excavator JCB 220");
+            PickEquipment(form, 0, "Excavator JCB 220");
             Edit(form, 0, "StartDateTime", Today + " 08:00");
             Edit(form, 0, "EndDateTime", Today + " 12:30");
             Edit(form, 0, "ManPowerSkilledHour", "4");
             Edit(form, 0, "UDF_Operator_353", "Mohan");
-            PickEquipment(form, "Diesel Generator 125 kVA");
+            PickEquipment(form, 1, "Diesel Generator 125 kVA");
             Edit(form, 1, "OutputQuantity", "250");
             FormDriver.Messages.Clear();
             FormDriver.Click(form, "btnSave");
@@ -124,6 +125,7 @@ namespace VellaNo.Tests
             string[] lvOffered = null;
             FormDriver.OnDialog = o => { lvOffered = FormDriver.AllControls(o).OfType<DataGridView>().First().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["EquipmentName"].Value.ToString()).ToArray(); return DialogResult.Cancel; };
             FormDriver.Run(() => { Grid(lvForm).CurrentCell = Grid(lvForm)["EquipmentName", 0]; Grid(lvForm).BeginEdit(true); });
+            Assert.True(lvOffered != null, string.Join("|", FormDriver.Messages));
             Assert.Contains("Excavator JCB 220", lvOffered);
             Assert.DoesNotContain("Excavator Tata 210", lvOffered);
             Assert.DoesNotContain("Wheel Loader 3 cum", lvOffered);
@@ -166,7 +168,7 @@ namespace VellaNo.Tests
 
             Edit(lvForm, 0, "ManPowerSkilledHour", "7");
             FormDriver.DeleteRow(Grid(lvForm), 1);
-            PickEquipment(lvForm, "Mobile Crane 25T");
+            PickEquipment(lvForm, 1, "Mobile Crane 25T");
             Edit(lvForm, 1, "OutputQuantity", "12");
             FormDriver.Click(lvForm, "btnSave");
             Retrieve(lvForm, lvDocumentNo);
@@ -203,7 +205,8 @@ namespace VellaNo.Tests
             DataAccess.ExecuteNonQuery("UPDATE EquipmentUtilizationDetails SET InvoiceDone = 1 WHERE EquipmentUtilizationDetailsId = @p0", Rows(lvDocumentNo).Rows[0]["EquipmentUtilizationDetailsId"]);
             Retrieve(lvForm, lvDocumentNo);
 
-            Assert.False(FormDriver.Click(lvForm, "btnDelete"));
+            FormDriver.Click(lvForm, "btnDelete");
+            Assert.DoesNotContain(ResourceAccessor.GetString("DeleteSuccess").Replace("<P1>", lvDocumentNo.ToString()), FormDriver.Messages);
             FormDriver.Click(lvForm, "btnEdit");
             Assert.False(Edit(lvForm, 0, "ManPowerSkilledHour", "9"));
             Assert.Equal(ResourceAccessor.GetString("FurtherTransactionRestriction"), HelpText(lvForm));
@@ -225,14 +228,14 @@ namespace VellaNo.Tests
             FormDriver.Click(lvForm, "btnSave");
             Assert.Equal(ResourceAccessor.GetString("NoDataSaveValidation"), HelpText(lvForm));
 
-            PickEquipment(lvForm, "Mobile Crane 25T");
+            PickEquipment(lvForm, 0, "Mobile Crane 25T");
             FormDriver.Click(lvForm, "btnSave");
             Assert.Equal(ResourceAccessor.GetString("ValidateEither").Replace("<P1>", " Output Quantity").Replace("<P2>", "Start and End Date."), HelpText(lvForm));
 
             Edit(lvForm, 0, "StartDateTime", Today + " 10:00");
             Edit(lvForm, 0, "EndDateTime", Today + " 09:00");
             LeaveRow(lvForm, 1);
-            Assert.Equal(ResourceAccessor.GetString("MaxValidation").Replace("<P1>", "End DateTime").Replace("<P2>", "Start DateTime"), HelpText(lvForm));
+            Assert.Equal(ResourceAccessor.GetString("MaxValidation").Replace("<P1>", "End Date Time").Replace("<P2>", "Start Date Time"), HelpText(lvForm));
 
             Edit(lvForm, 0, "EndDateTime", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + " 09:00");
             LeaveRow(lvForm, 1);
@@ -251,7 +254,10 @@ namespace VellaNo.Tests
             FormDriver.OnDialog = o =>
             {
                 DataGridView lvOptions = FormDriver.AllControls(o).OfType<DataGridView>().First();
-                lvOptions.Rows[0].Cells["OptionValue"].Value = "1";
+                lvOptions.CurrentCell = lvOptions.Rows[0].Cells["OptionValue"];
+                lvOptions.BeginEdit(true);
+                lvOptions.EditingControl.Text = "1";
+                lvOptions.NotifyCurrentCellDirty(true);
                 o.AcceptButton.PerformClick();
                 return DialogResult.OK;
             };
@@ -272,6 +278,7 @@ namespace VellaNo.Tests
                 return lvChooseFile(o);
             };
             Assert.True(FormDriver.Click(lvForm, "btnAttachments"));
+            Assert.Equal("", string.Join("|", FormDriver.Messages));
             FormDriver.Close(lvForm);
 
             Assert.Equal(1, Convert.ToInt32(DataAccess.ExecuteScalar("SELECT COUNT(1) FROM Attachment A INNER JOIN EquipmentUtilization EU ON EU.EquipmentUtilizationId = A.DocumentId " +

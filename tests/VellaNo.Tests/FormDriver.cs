@@ -49,17 +49,23 @@ namespace VellaNo.Tests
 
         /// <summary>
         /// Runs the code on the UI thread and returns its result (its exception is thrown here), then waits until the
-        /// dialogs that it opened, also later through BeginInvoke, are answered and closed.
+        /// dialogs that it opened, also later through BeginInvoke, are answered and closed (three quiet round trips).
         /// </summary>
         public static T Run<T>(Func<T> code)
         {
             T lvResult = Invoke(code);
             DateTime lvUntil = DateTime.Now.AddSeconds(30);
-            while (Invoke(() => Application.OpenForms.Cast<Form>().Any(o => o.Modal && o.Visible)))
+            for (int lvQuietRounds = 0; lvQuietRounds < 3; )
             {
+                if (Invoke(() => Application.OpenForms.Cast<Form>().Any(o => o.Modal && o.Visible)))
+                {
+                    lvQuietRounds = 0;
+                    Thread.Sleep(50);
+                }
+                else
+                    lvQuietRounds++;
                 if (DateTime.Now > lvUntil)
                     throw new TimeoutException("A dialog stayed open: " + string.Join(", ", Messages));
-                Thread.Sleep(50);
             }
             return lvResult;
         }

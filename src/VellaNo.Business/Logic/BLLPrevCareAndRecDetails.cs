@@ -31,7 +31,9 @@ namespace VellaNo.Business.Logic
                 "AND P.PrevCareAndRecId < PCRD.PrevCareAndRecId ORDER BY P.EndDateTime DESC) LA ON true " +
                 "WHERE PCRD.PrevCareAndRecId = @p0 AND PCRD.TableName = 'BreakdownIndent' ORDER BY BI.DocumentNo", prevCareAndRecId);
             Add(lvdsDetails, "PrvCareAndRcvEquipmentCareDetails", "SELECT PCRD.ReferenceId::int AS \"UniqueId\", EC.EquipmentCareId AS \"EquipmentCareId\", EC.Description AS \"Description\", " +
-                "EC.ServicePeriodInDays AS \"ServicePeriodInDays\", EC.StartToUseFromDate AS \"StartToUseFromDate\", PCRD.NextActionDate AS \"DueDate\", 0 AS \"isOverDue\", " + lvSaved + lvReading + lvLine +
+                "EC.ServicePeriodInDays AS \"ServicePeriodInDays\", EC.StartToUseFromDate AS \"StartToUseFromDate\", 0 AS \"isOverDue\", ISNULL((SELECT TOP 1 P.NextActionDate " +
+                "FROM PrevCareAndRecDetails P WHERE P.TableName = 'EquipmentCare' AND P.ReferenceId = PCRD.ReferenceId AND P.PrevCareAndRecId < PCRD.PrevCareAndRecId ORDER BY P.EndDateTime DESC), " +
+                "EC.StartToUseFromDate + EC.ServicePeriodInDays * interval '1 day') AS \"DueDate\", " + lvSaved + lvReading + lvLine +
                 "INNER JOIN EquipmentCare EC WITH(NOLOCK) ON EC.EquipmentCareId = PCRD.ReferenceId INNER JOIN EquipmentParameter EP WITH(NOLOCK) ON EP.EquipmentParameterId = EC.EquipmentParameterId " +
                 "INNER JOIN EquipmentMaster EM WITH(NOLOCK) ON EM.EquipmentMasterId = EC.EquipmentMasterId " +
                 "WHERE PCRD.PrevCareAndRecId = @p0 AND PCRD.TableName = 'EquipmentCare' ORDER BY EM.EquipmentName, EC.Description", prevCareAndRecId);

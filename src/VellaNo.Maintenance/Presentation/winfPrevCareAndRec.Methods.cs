@@ -251,7 +251,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         {
                             if ((StockMaintain)Enum.Parse(typeof(StockMaintain), dr["StockMaintain"].ToString(), true) != StockMaintain.WIP)
                             {
-                                DataRow[] drIssueBatchDetails = srStockIssue.BatchDetails.Select("ReferenceUniqueId = " + dr["UniqueId"]);
+                                DataRow[] drIssueBatchDetails = srStockIssue.BatchDetails.Select("ReferenceUniqueId = " + dr["UniqueId"] + " AND Quantity > 0");
                                 if (drIssueBatchDetails.Length == 0)
                                 {
                                     tabctrlTransactionTabs.SelectedTab = tabpgStockIssue;

@@ -658,7 +658,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                if (dgvEquipmentDetails.DataGridView["EquipmentMasterId", e.RowIndex].Value.ToString() != string.Empty)
+                if (Convert.ToString(dgvEquipmentDetails.DataGridView["EquipmentMasterId", e.RowIndex].Value) != string.Empty)
                 {
                     pvdtEquipmentUtilizationInvoiceUtilizationDetails.DefaultView.RowFilter = "EquipmentMasterId = " + dgvEquipmentDetails.DataGridView["EquipmentMasterId", e.RowIndex].Value.ToString();
 
@@ -732,7 +732,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         {
                             foreach (DataColumn dtcol in UDFAgainstDocument.Columns)
                             {
-                                if (dtcol.ColumnName.StartsWith("UDF_"))
+                                if (dtcol.ColumnName.StartsWith("UDF_", StringComparison.OrdinalIgnoreCase))
                                 {
                                     string Column = dtcol.ColumnName.ToString().Replace("_353", "_354");
 
@@ -742,7 +742,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                                         {
                                             int MaxLength = pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].MaxLength;
                                             int Length = UDFAgainstDocument.Rows[0][dtcol.ColumnName].ToString().Length;
-                                            if (Length > MaxLength)
+                                            if (MaxLength >= 0 && Length > MaxLength)
                                             {
                                                 dr[Column] = UDFAgainstDocument.Rows[0][dtcol.ColumnName].ToString().Substring(0, MaxLength);
                                             }
@@ -907,7 +907,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                if (txtPartyName.Tag != null)
+                if (txtPartyName.Tag is Business.Entitites.AccountMaster)
                 {
                     Business.Entitites.AccountMaster oAccountMaster = (Business.Entitites.AccountMaster)txtPartyName.Tag;
                     TransactionProperties.PartyAccountMasterId = oAccountMaster.AccountMasterId;

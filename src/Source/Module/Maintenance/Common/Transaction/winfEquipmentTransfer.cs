@@ -577,6 +577,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
 
                     BLLEquipmentTransfer.InsertOrUpdate(this.oEquipmentTransfer, this.oEquipmentTransferForTraceInformation, dr.AsDataView().ToTable(),
                                    this.pvdsEquipmentTransferDetailsTraceInformation, this.FormId, GlobalRepository.Mode.Update, this.CurrentMode, this.dgvEquipmentTransferDetails.DataGridView.DeletedUniqueIds + deletedUniqueids, this.SetupRow);
+                    this.pvdtEquipmentTransferDetails.DefaultView.RowFilter = string.Empty;
                 }
 
                 return true;
@@ -597,6 +598,8 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
+                this.EnableDisableDetailControl(false);
+                this.dgvEquipmentTransferDetails.DataGridView.ReadOnly = false;
                 return true;
             }
             catch (Exception)

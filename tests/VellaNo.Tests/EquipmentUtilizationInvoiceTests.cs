@@ -48,8 +48,7 @@ namespace VellaNo.Tests
             FormDriver.Run(() =>
             {
                 CMDataGridView lvGrid = Grid(form, "dgvEquipmentDetails");
-                lvGrid.CurrentCell = lvGrid["EquipmentName", lvGrid.NewRowIndex];
-                lvGrid.BeginEdit(true);
+                lvGrid.ShowSearch(lvGrid.Columns["EquipmentName"].Index, lvGrid.NewRowIndex);
             });
         }
 

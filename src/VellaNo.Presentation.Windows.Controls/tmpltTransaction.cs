@@ -499,11 +499,13 @@ namespace VellaNo.Presentation.Windows.Controls
 
         #region Overridden Methods
         /// <summary>
-        /// Adds the tab of the user-defined fields after the screen has chosen its tabs.
+        /// Shows the form name as the title (the designers set their class name) and adds the tab of the user-defined fields after the screen has chosen its tabs.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            if (!string.IsNullOrEmpty(FormName))
+                Text = FormName;
             if (UserDefinedFields != null && UserDefinedFields.Rows.Count > 0 && !tabctrlTransactionTabs.TabPages.Contains(tabpgUserDefinedFields))
                 tabctrlTransactionTabs.TabPages.Add(tabpgUserDefinedFields);
             ActiveControl = txtDocNo;

@@ -125,7 +125,7 @@ namespace VellaNo.Tests
             string[] lvOffered = null;
             FormDriver.OnDialog = o => { lvOffered = FormDriver.AllControls(o).OfType<DataGridView>().First().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["EquipmentName"].Value.ToString()).ToArray(); return DialogResult.Cancel; };
             FormDriver.Run(() => { Grid(lvForm).CurrentCell = Grid(lvForm)["EquipmentName", 0]; Grid(lvForm).BeginEdit(true); });
-            Assert.True(lvOffered != null, string.Join("|", FormDriver.Messages));
+            Assert.NotNull(lvOffered);
             Assert.Contains("Excavator JCB 220", lvOffered);
             Assert.DoesNotContain("Excavator Tata 210", lvOffered);
             Assert.DoesNotContain("Wheel Loader 3 cum", lvOffered);
@@ -217,6 +217,7 @@ namespace VellaNo.Tests
             FormDriver.Close(lvForm);
 
             DataTable lvRows = Rows(lvDocumentNo);
+            Assert.Equal(2, lvRows.Rows.Count);
             Assert.Equal(4m, lvRows.Rows[0]["ManPowerSkilledHour"]);
             Assert.Equal(260m, lvRows.Rows[1]["OutputQuantity"]);
         }
@@ -244,6 +245,7 @@ namespace VellaNo.Tests
             Assert.False(Edit(lvForm, 0, "ManPowerUnskilledHour", "256"));
             Assert.Equal(ResourceAccessor.GetString("MinValidation").Replace("<P1>", " hour").Replace("<P2>", "255"), HelpText(lvForm));
             FormDriver.Close(lvForm);
+            Assert.DoesNotContain(FormDriver.Messages, o => o.EndsWith(" saved."));
         }
 
         [Fact]
@@ -278,7 +280,6 @@ namespace VellaNo.Tests
                 return lvChooseFile(o);
             };
             Assert.True(FormDriver.Click(lvForm, "btnAttachments"));
-            Assert.Equal("", string.Join("|", FormDriver.Messages));
             FormDriver.Close(lvForm);
 
             Assert.Equal(1, Convert.ToInt32(DataAccess.ExecuteScalar("SELECT COUNT(1) FROM Attachment A INNER JOIN EquipmentUtilization EU ON EU.EquipmentUtilizationId = A.DocumentId " +

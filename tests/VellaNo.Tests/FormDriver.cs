@@ -15,6 +15,7 @@ namespace VellaNo.Tests
     public static class FormDriver
     {
         static Form oInvoker;
+        static volatile bool pvIdle;
         static readonly HashSet<Form> pvAnswered = new HashSet<Form>();
 
         /// <summary>The texts of the message boxes answered so far (clear it before the step to check).</summary>
@@ -23,7 +24,7 @@ namespace VellaNo.Tests
         /// <summary>The answer given to every message box (OK-only boxes close with it too).</summary>
         public static DialogResult Reply = DialogResult.Yes;
 
-        /// <summary>Answers any other modal form (lookups, options...); null closes it with Cancel.</summary>
+        /// <summary>Answers any other modal form (lookups, options...; it may open further dialogs); null closes it with Cancel.</summary>
         public static Func<Form, DialogResult> OnDialog;
 
         /// <summary>Starts the UI thread (not in a static constructor: the thread's use of this class would wait for it).</summary>
@@ -37,8 +38,9 @@ namespace VellaNo.Tests
                 oInvoker = new Form();
                 IntPtr lvHandle = oInvoker.Handle;
                 System.Windows.Forms.Timer lvTimer = new System.Windows.Forms.Timer { Interval = 100 };
-                lvTimer.Tick += AnswerDialogs;
+                lvTimer.Tick += (s, e) => oInvoker.BeginInvoke((MethodInvoker)AnswerDialogs);
                 lvTimer.Start();
+                Application.Idle += (s, e) => pvIdle |= !Application.OpenForms.Cast<Form>().Any(o => o.Modal && o.Visible);
                 lvReady.Set();
                 Application.Run();
             }) { IsBackground = true };
@@ -48,24 +50,21 @@ namespace VellaNo.Tests
         }
 
         /// <summary>
-        /// Runs the code on the UI thread and returns its result (its exception is thrown here), then waits until the
-        /// dialogs that it opened, also later through BeginInvoke, are answered and closed (three quiet round trips).
+        /// Runs the code on the UI thread and returns its result (its exception is thrown here), then waits until the UI
+        /// thread is idle with no dialog open: what the code queued (BeginInvoke) has run and the dialogs it opened are answered.
+        /// On the UI thread itself (a Run inside a Run) the code just runs.
         /// </summary>
         public static T Run<T>(Func<T> code)
         {
-            T lvResult = Invoke(code);
+            if (oInvoker != null && !oInvoker.InvokeRequired)
+                return code();
+            T lvResult = Invoke(() => { T lvValue = code(); pvIdle = false; return lvValue; });
             DateTime lvUntil = DateTime.Now.AddSeconds(30);
-            for (int lvQuietRounds = 0; lvQuietRounds < 3; )
+            while (!pvIdle)
             {
-                if (Invoke(() => Application.OpenForms.Cast<Form>().Any(o => o.Modal && o.Visible)))
-                {
-                    lvQuietRounds = 0;
-                    Thread.Sleep(50);
-                }
-                else
-                    lvQuietRounds++;
                 if (DateTime.Now > lvUntil)
                     throw new TimeoutException("A dialog stayed open: " + string.Join(", ", Messages));
+                Thread.Sleep(10);
             }
             return lvResult;
         }
@@ -192,8 +191,11 @@ namespace VellaNo.Tests
             };
         }
 
-        /// <summary>Answers the open modal forms: message boxes with <see cref="Reply"/>, others with <see cref="OnDialog"/>.</summary>
-        static void AnswerDialogs(object sender, EventArgs e)
+        /// <summary>
+        /// Answers the open modal forms: message boxes with <see cref="Reply"/>, others with <see cref="OnDialog"/>. It runs
+        /// outside the timer's tick (Mono holds a timer's ticks while one runs), so that dialogs which an answer opens are answered too.
+        /// </summary>
+        static void AnswerDialogs()
         {
             foreach (Form lvForm in Application.OpenForms.Cast<Form>().Where(o => o.Modal && o.Visible && !pvAnswered.Contains(o)).ToList())
             {

@@ -220,7 +220,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (this.CurrentMode == GlobalRepository.FormMode.AddNew)
                 {
                     oEquipmentUtilization.UDFString = BLLGlobalFunction.GetUdfString(UserDefinedFields, GlobalRepository.Mode.Insert);
-                    bool docNoExistsOrNot = BLLEquipmentUtilization.InsertOrUpdate(oEquipmentUtilization, lvEquipmentUtilizationRow.CopyToDataTable(), GlobalRepository.Mode.Insert, this.CurrentMode, !this.DeletedNumber, this.FormId);
+                    bool docNoExistsOrNot = BLLEquipmentUtilization.InsertOrUpdate(oEquipmentUtilization, lvEquipmentUtilizationRow.AsDataView<DataRow>().ToTable(), GlobalRepository.Mode.Insert, this.CurrentMode, !this.DeletedNumber, this.FormId);
                     TransactionProperties.DocumentNo = oEquipmentUtilization.DocumentNo;
                     this.DocumentNoExistsOrNot = docNoExistsOrNot;
                 }
@@ -237,7 +237,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     Hashtable hshDeleteUniqueId = new Hashtable();
                     hshDeleteUniqueId.Add("EquipmentUtilizationdetails", dgvEquipmentUtilization.DataGridView.DeletedUniqueIds);
                     oEquipmentUtilization.LoginDetailsTransactionId = 0;
-                    BLLEquipmentUtilization.InsertOrUpdate(oEquipmentUtilization, lvEquipmentUtilizationRow.CopyToDataTable(), oEquipmentutilizationForTraceInformation, pvdsEquipmentUtilizationDetailsTraceInformation, this.FormId, GlobalRepository.Mode.Update, this.CurrentMode, hshDeleteUniqueId, this.SetupRow);
+                    BLLEquipmentUtilization.InsertOrUpdate(oEquipmentUtilization, lvEquipmentUtilizationRow.AsDataView<DataRow>().ToTable(), oEquipmentutilizationForTraceInformation, pvdsEquipmentUtilizationDetailsTraceInformation, this.FormId, GlobalRepository.Mode.Update, this.CurrentMode, hshDeleteUniqueId, this.SetupRow);
                     #endregion For Trace Information
                 }
                 return true;

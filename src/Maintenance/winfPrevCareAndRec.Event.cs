@@ -124,6 +124,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (!forwardDocCreated)
                     forwardDocCreated = this.pvdtBreakDownIndentDetails.AsEnumerable().Where<DataRow>(o => o.Field<bool>("ForwardDocCreated") == true).Count() > 0 ? true : false;
 
+                if (forwardDocCreated)
+                    this.btnDelete.Enabled = false;
+
                 if (this.pvdtEquipmentCareDetails.Rows.Count > 0)
                 {
                     this.rbtnOnTodayDue.Enabled = false;
@@ -141,6 +144,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     object lvoGetCount = BLLGlobalFunction.ExecuteQuery(lvsQuery, VellaNo.Global.GlobalRepository.Execute.Scaler);
                     if (Convert.ToInt16(lvoGetCount) > 0)
                     {
+                        this.btnDelete.Enabled = false;
                         this.isEquipmentParameter = true;
                     }
                 }

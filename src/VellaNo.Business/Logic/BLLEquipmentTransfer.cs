@@ -56,10 +56,7 @@ namespace VellaNo.Business.Logic
             using (SqlServerConnection lvDb = new SqlServerConnection())
             {
                 lvDb.BeginTransaction();
-                bool lvExists = equipmentTransfer.DocumentNo > 0 && Convert.ToInt32(lvDb.ExecuteScalar("SELECT COUNT(1) FROM EquipmentTransfer WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4",
-                    equipmentTransfer.DocumentNo, equipmentTransfer.CompanyMasterId, equipmentTransfer.BranchGodownMasterId, equipmentTransfer.CategoryMasterId, equipmentTransfer.YearId)) > 0;
-                if (autoDocumentNo || lvExists || equipmentTransfer.DocumentNo <= 0)
-                    equipmentTransfer.DocumentNo = DataAccess.NextDocumentNo(lvDb, "EquipmentTransfer", equipmentTransfer);
+                bool lvExists = DataAccess.TakeDocumentNo(lvDb, "EquipmentTransfer", equipmentTransfer, autoDocumentNo);
                 equipmentTransfer.EquipmentTransferId = DataAccess.Insert(lvDb, "EquipmentTransfer", "EquipmentTransferId", DataAccess.HeaderValues(equipmentTransfer));
                 SaveDetails(lvDb, equipmentTransfer.EquipmentTransferId, details);
                 DataAccess.SaveUdf(lvDb, "EquipmentTransfer", equipmentTransfer.EquipmentTransferId, equipmentTransfer, mode);

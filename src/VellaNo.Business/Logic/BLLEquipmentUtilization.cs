@@ -41,10 +41,7 @@ namespace VellaNo.Business.Logic
             using (SqlServerConnection lvDb = new SqlServerConnection())
             {
                 lvDb.BeginTransaction();
-                bool lvExists = equipmentUtilization.DocumentNo > 0 && Convert.ToInt32(lvDb.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilization WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4",
-                    equipmentUtilization.DocumentNo, equipmentUtilization.CompanyMasterId, equipmentUtilization.BranchGodownMasterId, equipmentUtilization.CategoryMasterId, equipmentUtilization.YearId)) > 0;
-                if (autoDocumentNo || lvExists || equipmentUtilization.DocumentNo <= 0)
-                    equipmentUtilization.DocumentNo = DataAccess.NextDocumentNo(lvDb, "EquipmentUtilization", equipmentUtilization);
+                bool lvExists = DataAccess.TakeDocumentNo(lvDb, "EquipmentUtilization", equipmentUtilization, autoDocumentNo);
                 equipmentUtilization.EquipmentUtilizationId = DataAccess.Insert(lvDb, "EquipmentUtilization", "EquipmentUtilizationId", DataAccess.HeaderValues(equipmentUtilization));
                 SaveDetails(lvDb, equipmentUtilization.EquipmentUtilizationId, details);
                 DataAccess.SaveUdf(lvDb, "EquipmentUtilization", equipmentUtilization.EquipmentUtilizationId, equipmentUtilization, mode);

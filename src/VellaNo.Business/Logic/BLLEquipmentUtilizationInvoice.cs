@@ -40,10 +40,7 @@ namespace VellaNo.Business.Logic
             using (SqlServerConnection lvDb = new SqlServerConnection())
             {
                 lvDb.BeginTransaction();
-                bool lvExists = equipmentUtilizationInvoice.DocumentNo > 0 && Convert.ToInt32(lvDb.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilizationInvoice WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4",
-                    equipmentUtilizationInvoice.DocumentNo, equipmentUtilizationInvoice.CompanyMasterId, equipmentUtilizationInvoice.BranchGodownMasterId, equipmentUtilizationInvoice.CategoryMasterId, equipmentUtilizationInvoice.YearId)) > 0;
-                if (autoDocumentNo || lvExists || equipmentUtilizationInvoice.DocumentNo <= 0)
-                    equipmentUtilizationInvoice.DocumentNo = DataAccess.NextDocumentNo(lvDb, "EquipmentUtilizationInvoice", equipmentUtilizationInvoice);
+                bool lvExists = DataAccess.TakeDocumentNo(lvDb, "EquipmentUtilizationInvoice", equipmentUtilizationInvoice, autoDocumentNo);
                 equipmentUtilizationInvoice.EquipmentUtilizationInvoiceId = DataAccess.Insert(lvDb, "EquipmentUtilizationInvoice", "EquipmentUtilizationInvoiceId", HeaderValues(equipmentUtilizationInvoice));
                 SaveEntryRows(lvDb, equipmentUtilizationInvoice.EquipmentUtilizationInvoiceId, utilizationDetails, financeEffect, paymentTerms, transactionStage);
                 DataAccess.SaveUdf(lvDb, "EquipmentUtilizationInvoice", equipmentUtilizationInvoice.EquipmentUtilizationInvoiceId, equipmentUtilizationInvoice, mode);

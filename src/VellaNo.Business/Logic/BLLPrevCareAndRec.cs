@@ -50,10 +50,7 @@ namespace VellaNo.Business.Logic
             using (SqlServerConnection lvDb = new SqlServerConnection())
             {
                 lvDb.BeginTransaction();
-                bool lvExists = prevCareAndRec.DocumentNo > 0 && Convert.ToInt32(lvDb.ExecuteScalar("SELECT COUNT(1) FROM PrevCareAndRec WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4",
-                    prevCareAndRec.DocumentNo, prevCareAndRec.CompanyMasterId, prevCareAndRec.BranchGodownMasterId, prevCareAndRec.CategoryMasterId, prevCareAndRec.YearId)) > 0;
-                if (autoDocumentNo || lvExists || prevCareAndRec.DocumentNo <= 0)
-                    prevCareAndRec.DocumentNo = DataAccess.NextDocumentNo(lvDb, "PrevCareAndRec", prevCareAndRec);
+                bool lvExists = DataAccess.TakeDocumentNo(lvDb, "PrevCareAndRec", prevCareAndRec, autoDocumentNo);
                 prevCareAndRec.PrevCareAndRecId = DataAccess.Insert(lvDb, "PrevCareAndRec", "PrevCareAndRecId", HeaderValues(prevCareAndRec));
                 SaveEntryRows(lvDb, prevCareAndRec, breakDownIndentDetails, equipmentCareDetails, equipmentOrParameterDetails, issueDetails, issueBatchDetails, financeEffect, equipmentOrParameterWise);
                 DataAccess.SaveUdf(lvDb, "PrevCareAndRec", prevCareAndRec.PrevCareAndRecId, prevCareAndRec, mode);

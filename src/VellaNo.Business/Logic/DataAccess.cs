@@ -103,6 +103,19 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
+        /// Gives a new document the next number where it asks for one or where its number is taken already;
+        /// returns whether it was taken.
+        /// </summary>
+        public static bool TakeDocumentNo(SqlServerConnection db, string tableName, TransactionEntity entity, bool autoDocumentNo)
+        {
+            bool lvExists = entity.DocumentNo > 0 && Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(1) FROM " + tableName + " WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4",
+                entity.DocumentNo, entity.CompanyMasterId, entity.BranchGodownMasterId, entity.CategoryMasterId, entity.YearId)) > 0;
+            if (autoDocumentNo || lvExists || entity.DocumentNo <= 0)
+                entity.DocumentNo = NextDocumentNo(db, tableName, entity);
+            return lvExists;
+        }
+
+        /// <summary>
         /// The entity of the first row of a query (its columns matched by name, case aside, to the properties); null when none.
         /// db may be null: the query then opens its own connection.
         /// </summary>

@@ -476,7 +476,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                             {
                                 if (string.IsNullOrEmpty(validateValue))
                                 {
-                                    if (Convert.ToDecimal(dgv.DataGridView["OutputQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["EndDateTime", rowIndex].Value.ToString()))
+                                    if (Convert.ToDecimal(dgv.DataGridView["OutPutQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["EndDateTime", rowIndex].Value.ToString()))
                                     {
                                         dgv.DataGridView.SetError(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "Start DateTime"));
                                         isvalidate = false;
@@ -511,7 +511,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                             {
                                 if (string.IsNullOrEmpty(validateValue))
                                 {
-                                    if (Convert.ToDecimal(dgv.DataGridView["OutputQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["StartDateTime", rowIndex].Value.ToString()))
+                                    if (Convert.ToDecimal(dgv.DataGridView["OutPutQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["StartDateTime", rowIndex].Value.ToString()))
                                     {
                                         dgv.DataGridView.SetError(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "End DateTime"));
                                         isvalidate = false;

@@ -145,14 +145,7 @@ namespace VellaNo.Business.Logic
                 equipmentUtilizationInvoiceId);
 
             db.ExecuteNonQuery("DELETE FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0", equipmentUtilizationInvoiceId);
-            if (financeEffect != null)
-                foreach (DataRow lvFinance in financeEffect.Rows)
-                    if (lvFinance.RowState != DataRowState.Deleted && Convert.ToDecimal(lvFinance["AccountMasterId"]) > 0)
-                        DataAccess.Insert(db, "EquipmentUtilizationInvoiceFinanceDetails", "EquipmentUtilizationInvoiceFinanceDetailsId", new Dictionary<string, object>
-                        {
-                            { "EquipmentUtilizationInvoiceId", equipmentUtilizationInvoiceId }, { "AccountMasterId", lvFinance["AccountMasterId"] },
-                            { "CreditDebit", lvFinance["CreditDebit"].ToString() }, { "Amount", lvFinance["Amount"] }
-                        });
+            DataAccess.SaveFinanceDetails(db, "EquipmentUtilizationInvoice", equipmentUtilizationInvoiceId, financeEffect);
 
             db.ExecuteNonQuery("DELETE FROM EquipmentUtilizationInvoicePaymentTerm WHERE EquipmentUtilizationInvoiceId = @p0", equipmentUtilizationInvoiceId);
             if (paymentTerms != null)

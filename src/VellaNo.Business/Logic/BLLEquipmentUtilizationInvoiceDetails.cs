@@ -70,9 +70,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static DataTable Get(decimal equipmentUtilizationInvoiceId, decimal financialEffectFormWiseId)
         {
-            return DataAccess.GetDataTable("SELECT FD.AccountMasterId AS \"AccountMasterId\", AM.AccountName AS \"AccountName\", FD.CreditDebit AS \"CreditDebit\", FD.Amount AS \"Amount\" " +
-                "FROM EquipmentUtilizationInvoiceFinanceDetails FD WITH(NOLOCK) INNER JOIN AccountMaster AM WITH(NOLOCK) ON AM.AccountMasterId = FD.AccountMasterId " +
-                "WHERE FD.EquipmentUtilizationInvoiceId = @p0 ORDER BY FD.EquipmentUtilizationInvoiceFinanceDetailsId", equipmentUtilizationInvoiceId);
+            return DataAccess.GetFinanceDetails("EquipmentUtilizationInvoice", equipmentUtilizationInvoiceId);
         }
     }
 

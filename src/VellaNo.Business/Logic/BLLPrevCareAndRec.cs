@@ -246,14 +246,7 @@ namespace VellaNo.Business.Logic
                 "FROM PrevCareAndRecStockIssueBatchDetails WHERE PrevCareAndRecId = @p0 GROUP BY ItemMasterId, GodownMasterId, BatchNo) B " +
                 "WHERE S.ItemMasterId = B.ItemMasterId AND S.GodownMasterId = B.GodownMasterId AND S.BatchNo = B.BatchNo", prevCareAndRec.PrevCareAndRecId);
 
-            if (financeEffect != null)
-                foreach (DataRow lvFinance in financeEffect.Rows)
-                    if (lvFinance.RowState != DataRowState.Deleted && Convert.ToDecimal(lvFinance["AccountMasterId"]) > 0)
-                        DataAccess.Insert(db, "PrevCareAndRecFinanceDetails", "PrevCareAndRecFinanceDetailsId", new Dictionary<string, object>
-                        {
-                            { "PrevCareAndRecId", prevCareAndRec.PrevCareAndRecId }, { "AccountMasterId", lvFinance["AccountMasterId"] },
-                            { "CreditDebit", lvFinance["CreditDebit"].ToString() }, { "Amount", lvFinance["Amount"] }
-                        });
+            DataAccess.SaveFinanceDetails(db, "PrevCareAndRec", prevCareAndRec.PrevCareAndRecId, financeEffect);
         }
 
         /// <summary>

@@ -102,9 +102,7 @@ namespace VellaNo.Business.Logic
         /// </summary>
         public static DataTable Get(decimal prevCareAndRecId, decimal financialEffectFormWiseId)
         {
-            return DataAccess.GetDataTable("SELECT FD.AccountMasterId AS \"AccountMasterId\", AM.AccountName AS \"AccountName\", FD.CreditDebit AS \"CreditDebit\", FD.Amount AS \"Amount\" " +
-                "FROM PrevCareAndRecFinanceDetails FD WITH(NOLOCK) INNER JOIN AccountMaster AM WITH(NOLOCK) ON AM.AccountMasterId = FD.AccountMasterId " +
-                "WHERE FD.PrevCareAndRecId = @p0 ORDER BY FD.PrevCareAndRecFinanceDetailsId", prevCareAndRecId);
+            return DataAccess.GetFinanceDetails("PrevCareAndRec", prevCareAndRecId);
         }
     }
 }

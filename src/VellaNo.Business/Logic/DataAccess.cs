@@ -116,6 +116,31 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
+        /// Writes the ledger rows of a document into its finance table (tableName + "FinanceDetails").
+        /// </summary>
+        public static void SaveFinanceDetails(SqlServerConnection db, string tableName, decimal id, DataTable financeEffect)
+        {
+            if (financeEffect != null)
+                foreach (DataRow lvFinance in financeEffect.Rows)
+                    if (lvFinance.RowState != DataRowState.Deleted && Convert.ToDecimal(lvFinance["AccountMasterId"]) > 0)
+                        Insert(db, tableName + "FinanceDetails", tableName + "FinanceDetailsId", new Dictionary<string, object>
+                        {
+                            { tableName + "Id", id }, { "AccountMasterId", lvFinance["AccountMasterId"] },
+                            { "CreditDebit", lvFinance["CreditDebit"].ToString() }, { "Amount", lvFinance["Amount"] }
+                        });
+        }
+
+        /// <summary>
+        /// Gets the ledger rows of a document from its finance table (tableName + "FinanceDetails").
+        /// </summary>
+        public static DataTable GetFinanceDetails(string tableName, decimal id)
+        {
+            return GetDataTable("SELECT FD.AccountMasterId AS \"AccountMasterId\", AM.AccountName AS \"AccountName\", FD.CreditDebit AS \"CreditDebit\", FD.Amount AS \"Amount\" " +
+                "FROM " + tableName + "FinanceDetails FD WITH(NOLOCK) INNER JOIN AccountMaster AM WITH(NOLOCK) ON AM.AccountMasterId = FD.AccountMasterId " +
+                "WHERE FD." + tableName + "Id = @p0 ORDER BY FD." + tableName + "FinanceDetailsId", id);
+        }
+
+        /// <summary>
         /// The entity of the first row of a query (its columns matched by name, case aside, to the properties); null when none.
         /// db may be null: the query then opens its own connection.
         /// </summary>

@@ -7,21 +7,8 @@ namespace VellaNo.Business.Entitites
     /// <summary>
     /// The header that every transaction document shares.
     /// </summary>
-    public abstract class TransactionEntity
+    public abstract class TransactionEntity : DocumentHeader
     {
-        public int DocumentNo { get; set; }
-        public string SerialNo { get; set; }
-        public DateTime DocumentDate { get; set; }
-        public string RefNo { get; set; }
-        public DateTime? RefDate { get; set; }
-        public decimal CompanyMasterId { get; set; }
-        public decimal BranchGodownMasterId { get; set; }
-        public decimal DivisionMasterId { get; set; }
-        public decimal CategoryMasterId { get; set; }
-        public decimal CurrencyMasterId { get; set; }
-        public decimal YearId { get; set; }
-        public decimal CompanyConversion { get; set; }
-        public decimal BranchConversion { get; set; }
         public string Terms1 { get; set; }
         public string Terms2 { get; set; }
         public byte FinancialPostingOption { get; set; }

@@ -6,22 +6,9 @@ namespace VellaNo.Business.Entitites
     /// <summary>
     /// The header of the transaction on the screen (kept by tmpltTransaction), passed to the BLL classes.
     /// </summary>
-    public class TransactionProperties
+    public class TransactionProperties : DocumentHeader
     {
         #region Properties
-        public int DocumentNo { get; set; }
-        public string SerialNo { get; set; }
-        public DateTime DocumentDate { get; set; }
-        public string RefNo { get; set; }
-        public DateTime? RefDate { get; set; }
-        public decimal CompanyMasterId { get; set; }
-        public decimal BranchGodownMasterId { get; set; }
-        public decimal DivisionMasterId { get; set; }
-        public decimal CategoryMasterId { get; set; }
-        public decimal CurrencyMasterId { get; set; }
-        public decimal YearId { get; set; }
-        public decimal CompanyConversion { get; set; }
-        public decimal BranchConversion { get; set; }
         public decimal PartyAccountMasterId { get; set; }
         public decimal TaxMasterId { get; set; }
         public string TransactionName { get; set; }

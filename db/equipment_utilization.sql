@@ -24,23 +24,7 @@ CREATE TABLE EquipmentMaster (
 
 CREATE TABLE EquipmentUtilization (
     EquipmentUtilizationId numeric(18,0) PRIMARY KEY DEFAULT nextval('IdSeq'),
-    DocumentNo int NOT NULL,
-    SerialNo varchar(50),
-    DocumentDate timestamp NOT NULL,
-    RefNo varchar(50),
-    RefDate timestamp NULL,
-    CompanyMasterId numeric(18,0) NOT NULL,
-    BranchGodownMasterId numeric(18,0) NOT NULL,
-    DivisionMasterId numeric(18,0) NOT NULL,
-    CategoryMasterId numeric(18,0) NOT NULL,
-    CurrencyMasterId numeric(18,0) NOT NULL,
-    YearId numeric(18,0) NOT NULL,
-    CompanyConversion numeric(18,6) NOT NULL DEFAULT 1,
-    BranchConversion numeric(18,6) NOT NULL DEFAULT 1,
-    Terms1 text,
-    Terms2 text,
-    FinancialPostingOption smallint NOT NULL DEFAULT 0,
-    LoginDetailsTransactionId numeric(18,0) NOT NULL DEFAULT 0
+    LIKE DocumentHeader INCLUDING DEFAULTS
 );
 
 CREATE TABLE EquipmentUtilizationDetails (

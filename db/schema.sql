@@ -2,6 +2,27 @@
 -- Seed rows of data.sql carry fixed ids below 100000; the sequence starts above them.
 CREATE SEQUENCE IdSeq START 100000;
 
+-- The header columns of every document table (each takes them with LIKE DocumentHeader INCLUDING DEFAULTS).
+CREATE TABLE DocumentHeader (
+    DocumentNo int NOT NULL,
+    SerialNo varchar(50),
+    DocumentDate timestamp NOT NULL,
+    RefNo varchar(50),
+    RefDate timestamp NULL,
+    CompanyMasterId numeric(18,0) NOT NULL,
+    BranchGodownMasterId numeric(18,0) NOT NULL,
+    DivisionMasterId numeric(18,0) NOT NULL,
+    CategoryMasterId numeric(18,0) NOT NULL,
+    CurrencyMasterId numeric(18,0) NOT NULL,
+    YearId numeric(18,0) NOT NULL,
+    CompanyConversion numeric(18,6) NOT NULL DEFAULT 1,
+    BranchConversion numeric(18,6) NOT NULL DEFAULT 1,
+    Terms1 text,
+    Terms2 text,
+    FinancialPostingOption smallint NOT NULL DEFAULT 0,
+    LoginDetailsTransactionId numeric(18,0) NOT NULL DEFAULT 0
+);
+
 -- Masters
 CREATE TABLE CurrencyMaster (
     CurrencyMasterId numeric(18,0) PRIMARY KEY DEFAULT nextval('IdSeq'),

@@ -5,12 +5,26 @@ namespace VellaNo.Presentation.Windows.Controls
     /// <summary>
     /// A button with the status help and the master it acts on.
     /// </summary>
-    public class CMButton : Button
+    public class CMButton : Button, IButtonControl
     {
         public string Condition { get; set; } = string.Empty;
         public object DatasourceForOtherInfo { get; set; }
         public CMStatusStripHelp StatusStripHelp { get; set; }
         public PresentationRepository.SearchFor TableName { get; set; }
+
+        /// <summary>
+        /// Clicks the button as the mouse does: the focus comes to the button first, so that the control being left is validated
+        /// and a refusal stops the click (.NET's PerformClick validates the active control; Mono's does not).
+        /// </summary>
+        public new void PerformClick()
+        {
+            if (!CanSelect)
+                return;
+            Select();
+            IContainerControl lvContainer = GetContainerControl();
+            if (lvContainer == null || lvContainer.ActiveControl == this)
+                base.PerformClick();
+        }
     }
 
     /// <summary>

@@ -295,7 +295,7 @@ namespace VellaNo.Presentation.Windows.Controls
                     lvSearchColumn.Search.Source = (PresentationRepository.SearchFor)Enum.Parse(typeof(PresentationRepository.SearchFor), columnRow["SearchFor"].ToString());
                     return lvSearchColumn;
                 case "Date":
-                    DataGridViewTextBoxColumn lvDateColumn = new DataGridViewTextBoxColumn();
+                    DataGridViewTextBoxColumn lvDateColumn = new DataGridViewTextBoxColumn { CellTemplate = new CMDataGridViewTextBoxCell() };
                     lvDateColumn.DefaultCellStyle.Format = "dd/MM/yyyy HH:mm";
                     return lvDateColumn;
                 default:
@@ -351,6 +351,28 @@ namespace VellaNo.Presentation.Windows.Controls
                 e.Cancel = true;
                 BeginInvoke(new Action(() => ShowSearch(e.ColumnIndex, e.RowIndex)));
             }
+        }
+
+        /// <summary>
+        /// Ends the cell in edit, validates the current row and commits its edit when the focus leaves the grid, as .NET's grid
+        /// does (Mono's does none of it); a refusal keeps the focus in the grid.
+        /// </summary>
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            if (CurrentCell != null)
+            {
+                DataGridViewCellCancelEventArgs lvArgs = new DataGridViewCellCancelEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+                if (!EndEdit(DataGridViewDataErrorContexts.LeaveControl))
+                    lvArgs.Cancel = true;
+                else
+                    OnRowValidating(lvArgs);
+                e.Cancel = lvArgs.Cancel;
+                if (e.Cancel)
+                    return;
+                if (DataSource != null)
+                    BindingContext[DataSource, DataMember].EndCurrentEdit();
+            }
+            base.OnValidating(e);
         }
 
         protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)

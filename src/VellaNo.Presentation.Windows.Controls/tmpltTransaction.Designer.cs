@@ -27,7 +27,7 @@ namespace VellaNo.Presentation.Windows.Controls
         private FlowLayoutPanel panToolbar;
         private TableLayoutPanel tlpanHeader;
         private TabPage tabpgUserDefinedFields;
-        private DataGridView dgvUserDefinedFields;
+        private CMDataGridView dgvUserDefinedFields;
         private CMButton btnTermsAndConditionView;
         private Label lblFinanceTotals;
         #endregion
@@ -159,7 +159,7 @@ namespace VellaNo.Presentation.Windows.Controls
             tabpgProvisionalExpense.Controls.Add(dgvProvisionalExpenseItemLevel);
             tabpgProvisionalExpense.Controls.Add(dgvProvisionalExpenseDocumentLevel);
 
-            dgvUserDefinedFields = new DataGridView { Name = "dgvUserDefinedFields", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            dgvUserDefinedFields = new CMDataGridView { Name = "dgvUserDefinedFields", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, RowHeadersVisible = false };
             dgvUserDefinedFields.DataBindingComplete += dgvUserDefinedFields_DataBindingComplete;
             tabpgUserDefinedFields.Controls.Add(dgvUserDefinedFields);

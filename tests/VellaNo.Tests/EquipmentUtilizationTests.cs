@@ -55,6 +55,7 @@ namespace VellaNo.Tests
             return FormDriver.Run(() =>
             {
                 CMDataGridView lvGrid = Grid(form);
+                lvGrid.Focus();
                 lvGrid.CurrentCell = lvGrid[column, row];
                 if (!lvGrid.BeginEdit(true) || lvGrid.EditingControl == null)
                     return false;
@@ -235,7 +236,7 @@ namespace VellaNo.Tests
 
             Edit(lvForm, 0, "StartDateTime", Today + " 10:00");
             Edit(lvForm, 0, "EndDateTime", Today + " 09:00");
-            LeaveRow(lvForm, 1);
+            FormDriver.Click(lvForm, "btnSave");
             Assert.Equal(ResourceAccessor.GetString("MaxValidation").Replace("<P1>", "End Date Time").Replace("<P2>", "Start Date Time"), HelpText(lvForm));
 
             Edit(lvForm, 0, "EndDateTime", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + " 09:00");

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using VellaNo.Business.Logic;
 using VellaNo.Presentation.Windows.Controls;
+using VellaNo.Presentation.Windows.Resources;
 using Xunit;
 
 namespace VellaNo.Tests
@@ -65,6 +66,7 @@ namespace VellaNo.Tests
         {
             return FormDriver.Run(() =>
             {
+                grid.Focus();
                 grid.CurrentCell = grid[column, row];
                 if (!grid.BeginEdit(true))
                     return false;
@@ -83,6 +85,12 @@ namespace VellaNo.Tests
                 grid.EndEdit();
                 return false;
             });
+        }
+
+        /// <summary>The message line below the grid.</summary>
+        static string Help(CMDataGridView grid)
+        {
+            return FormDriver.Run(() => ((CMDataGridViewDescriptive)grid.Parent.Parent).HelpText);
         }
 
         static object Cell(CMDataGridView grid, int row, string column)
@@ -301,9 +309,13 @@ namespace VellaNo.Tests
                 CMDataGridView lvIndents = Grid(lvForm, "dgvBreakDownIndentDetails");
                 Assert.True(FormDriver.Click(lvForm, "btnEdit"));
                 Assert.True(Edit(lvIndents, Row(lvIndents, "BreakDownIndentId", 704), "RecoveryStatusCaption", "Completed"));
+                ShowTab(lvForm, "tabpgUserDefinedFields");
+                Assert.True(Edit(FormDriver.Find<CMDataGridView>(lvForm, "dgvUserDefinedFields"), 0, "Value", "Night call-out"));
                 Assert.Equal(3, Save(lvForm));
                 Assert.Equal("Completed", Scalar("SELECT RecoveryStatus FROM PrevCareAndRecDetails WHERE PrevCareAndRecDetailsId = 765"));
-                Assert.Contains("InProcess", Convert.ToString(Scalar("SELECT TraceData FROM TraceInformation WHERE FormId = 104 AND TableName = 'PrevCareAndRec' AND UniqueId = 753")));
+                string lvTrace = Convert.ToString(Scalar("SELECT TraceData FROM TraceInformation WHERE FormId = 104 AND TableName = 'PrevCareAndRec' AND UniqueId = 753"));
+                Assert.Contains("InProcess", lvTrace);
+                Assert.Contains("<Value>Night call-out</Value>", lvTrace);
             }
             finally
             {
@@ -349,7 +361,14 @@ namespace VellaNo.Tests
                 int lvRow = Row(lvIndents, "BreakDownIndentId", 702);
                 Assert.False(Edit(lvIndents, lvRow, "StartDateTime", pvToday.AddHours(8)));
                 Assert.True(Edit(lvIndents, lvRow, "Selection", true));
+                string lvBlankStart = ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "Start DateTime");
                 Assert.False(Edit(lvIndents, lvRow, "StartDateTime", string.Empty));
+                Assert.Equal(lvBlankStart, Help(lvIndents));
+                Assert.True(Edit(lvIndents, lvRow, "RecoveryStatusCaption", "InProcess"));
+                FormDriver.Run(() => ((CMDataGridViewDescriptive)lvIndents.Parent.Parent).HelpText = string.Empty);
+                Assert.Equal(0, Save(lvForm));
+                Assert.Equal(lvBlankStart, Help(lvIndents));
+                Assert.True(Edit(lvIndents, lvRow, "RecoveryStatusCaption", "None"));
                 Assert.False(Edit(lvIndents, lvRow, "StartDateTime", pvToday.AddDays(1).AddHours(8)));
                 Assert.False(Edit(lvIndents, lvRow, "StartDateTime", pvToday.AddDays(-1).AddHours(13)));
                 Assert.True(Edit(lvIndents, lvRow, "StartDateTime", pvToday.AddHours(8)));
@@ -368,6 +387,8 @@ namespace VellaNo.Tests
                 FormDriver.Click(lvForm, "btnGetDataEquipmentCareDetails");
                 Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "LD-01"));
                 Assert.True(Edit(lvCare, 0, "Selection", true));
+                Assert.Equal(0, Save(lvForm));
+                Assert.Equal(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "While ParameterMode is 'A' then Reading"), Help(lvCare));
                 Assert.True(Edit(lvCare, 0, "ActionTaken", 5m));
                 Assert.True(Edit(lvCare, 0, "StartDateTime", pvToday.AddHours(7)));
                 Assert.True(Edit(lvCare, 0, "EndDateTime", pvToday.AddHours(8)));

@@ -111,7 +111,7 @@ CREATE TABLE ItemBatchStock (
 -- The record lock that ClearLoginDetailsTransactionId frees on the equipment master
 ALTER TABLE EquipmentMaster ADD COLUMN IF NOT EXISTS LoginDetailsTransactionId numeric(18,0) NOT NULL DEFAULT 0;
 
--- Seed rows (fixed ids 701-799), dated from today: cares due today (721, 724), overdue (722), later (723);
+-- Seed rows (fixed ids 701-799), dated from today: cares due today (721, 724), overdue (722, 726), later (723);
 -- entries 1 to 3 saved with lines on every tab, entry 2 taking a later reading of entry 1's equipment
 INSERT INTO BreakDownIndent (BreakDownIndentId, DocumentNo, DocumentDate, BranchGodownMasterId, EquipmentMasterId, BreakDownDateTime, Problem) VALUES
     (701, 1, current_date - 2, 1, 221, current_date - 2 + time '09:30', 'Hydraulic hose burst'),
@@ -133,7 +133,8 @@ INSERT INTO EquipmentCare (EquipmentCareId, EquipmentMasterId, EquipmentParamete
     (722, 223, 713, 'Fan belt replacement', 30, current_date - 45),
     (723, 222, 714, 'Wire rope greasing', 30, current_date - 10),
     (724, 224, 715, 'Bucket pin greasing', 15, current_date - 15),
-    (725, 225, 716, 'Track roller greasing', 30, current_date - 40);
+    (725, 225, 716, 'Track roller greasing', 30, current_date - 40),
+    (726, 224, 715, 'Tyre check and rotation', 15, current_date - 20);
 
 INSERT INTO EquipmentCareItem (EquipmentCareItemId, EquipmentCareId, ItemMasterId, Quantity) VALUES
     (731, 721, 51, 12), (732, 721, 53, 1), (733, 722, 54, 2), (734, 723, 52, 3), (735, 724, 52, 1), (736, 725, 52, 2);

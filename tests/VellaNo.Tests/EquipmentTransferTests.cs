@@ -246,6 +246,9 @@ namespace VellaNo.Tests
                 });
                 Assert.StartsWith("You can not change the value", lvError);
                 Assert.Equal(203m, Scalar("SELECT LocationMasterId FROM EquipmentTransferDetails WHERE EquipmentTransferDetailsId = 312"));
+                PickInCombo(lvGrid, "EquipmentGroup", Row(lvGrid, "FL-01"), "Cranes");
+                FormDriver.Click(lvForm, "btnSave");
+                Assert.Equal("202 212", Scalar("SELECT (SELECT LocationMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 306) || ' ' || EquipmentGroupMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 307"));
             }
             finally
             {

@@ -12,7 +12,7 @@ namespace VellaNo.Tests
 {
     /// <summary>
     /// The preventive care and recovery screen, driven as a user would, against the seed rows of db/prev_care_and_rec.sql:
-    /// indents 701-704, cares 721 (EX-01, due today), 722 (DG-01, overdue), 724 (LD-01, due today), parameter 714 (CR-01),
+    /// indents 701-704, cares 721 (EX-01, due today), 722 (DG-01, overdue), 724 (LD-01, due today), 726 (LD-01, overdue), parameter 714 (CR-01),
     /// entries 1 (every tab, equipment EX-02), 2 (a later reading of EX-02) and 3 (indent 704).
     /// </summary>
     public class PrevCareAndRecTests
@@ -148,8 +148,16 @@ namespace VellaNo.Tests
                 Func<string[]> lvCares = () => FormDriver.Run(() => lvCare.Rows.Cast<DataGridViewRow>().Select(o => Convert.ToString(o.Cells["EquipmentCareId"].Value)).ToArray());
                 Assert.Contains("LD-01", lvEquipmentCodes());
                 Assert.DoesNotContain("DG-01", lvEquipmentCodes());
+                Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "LD-01"));
+                Assert.Equal(new[] { "724" }, lvCares());
                 FormDriver.Run(() => FormDriver.Find<RadioButton>(lvForm, "rbtnTillTodayDue").Checked = true);
                 Assert.Contains("DG-01", lvEquipmentCodes());
+                Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "LD-01"));
+                int lvRow = Row(lvCare, "EquipmentCareId", 726);
+                Assert.True(Edit(lvCare, lvRow, "Selection", true));
+                Assert.True(Edit(lvCare, lvRow, "ActionTaken", 5m));
+                Assert.True(Edit(lvCare, lvRow, "StartDateTime", pvToday.AddHours(10)));
+                Assert.True(Edit(lvCare, lvRow, "EndDateTime", pvToday.AddHours(11)));
 
                 Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "DG-01"));
                 Assert.Equal(new[] { "722" }, lvCares());

@@ -219,6 +219,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 string UsingDate = "";
                 int TempCnt = 0;
                 bool blnCommon = true;
+                string lvRowFilter = pvdtEquipmentCareDetails.DefaultView.RowFilter;
                 if (pvdtEquipmentCareDetails.Select("Selection = true").Length != 0)
                 {
                     var dataRowarr = pvdtEquipmentCareDetails.Select("Selection = true");
@@ -234,12 +235,13 @@ namespace VellaNo.Presentation.Windows.Maintenance
                                 return false;
                             }
                         }
+                        pvdtEquipmentCareDetails.DefaultView.RowFilter = "UniqueId = " + drw["UniqueId"].ToString();
                         blnCommon = ValidateCell(dgvEquipmentCareDetails, TempCnt, "StartDateTime", drw["StartDateTime"].ToString(), true);
                         if (!blnCommon) return false;
                         blnCommon = ValidateCell(dgvEquipmentCareDetails, TempCnt, "EndDateTime", drw["EndDateTime"].ToString(), true);
                         if (!blnCommon) return false;
-                        TempCnt += 1;
                     }
+                    pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter;
                 }
 
                 //Batch-wise Validation

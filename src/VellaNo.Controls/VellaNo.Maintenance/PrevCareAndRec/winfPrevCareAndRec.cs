@@ -356,7 +356,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 // Method stack Start (Method Name: dgvEquipmentDetails_DataGridView_RowEnter) 
 
-                this.pvdtEquipmentCareDetails.DefaultView.RowFilter = "EquipmentMasterId = " + dgvEquipmentDetails.DataGridView["EquipmentMasterId", e.RowIndex].Value.ToString();
+                this.pvdtEquipmentCareDetails.DefaultView.RowFilter = (this.rbtnOnTodayDue.Checked ? "isOverDue = 0 AND " : string.Empty) + "EquipmentMasterId = " + dgvEquipmentDetails.DataGridView["EquipmentMasterId", e.RowIndex].Value.ToString();
                 // Method stack End (Method Name: dgvEquipmentDetails_DataGridView_RowEnter)
 
             }

@@ -532,7 +532,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 base.SaveCommonControls(this.oEquipmentTransfer);
 
                 EnumerableRowCollection<DataRow> dr = this.pvdtEquipmentTransferDetails.AsEnumerable().Where(
-                    o => o.Field<bool>("Check") == true && 
+                    o => o.Field<bool>("Check") == true && o.Field<bool>("EquipmentTransfered") == false &&
                         (o.Field<decimal>("BranchGodownMasterId") != o.Field<decimal>("PreviousBranchGodownMasterId") ||
                         o.Field<decimal>("DivisionMasterId") != o.Field<decimal>("PreviousDivisionMasterId") ||
                         o.Field<string>("Location") != o.Field<string>("PreviousLocation") ||

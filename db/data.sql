@@ -34,7 +34,8 @@ INSERT INTO AccountMaster (AccountMasterId, CompanyMasterId, AccountCode, Accoun
     (32, 1, 'L002', 'CGST Output', 'Ledger', 0, 0, NULL, NULL),
     (33, 1, 'L003', 'SGST Output', 'Ledger', 0, 0, NULL, NULL),
     (34, 1, 'L004', 'Maintenance Expense', 'Ledger', 0, 0, NULL, NULL),
-    (35, 1, 'L005', 'Stores Consumption', 'Ledger', 0, 0, NULL, NULL);
+    (35, 1, 'L005', 'Stores Consumption', 'Ledger', 0, 0, NULL, NULL),
+    (36, 1, 'L006', 'TDS Payable', 'Ledger', 0, 0, NULL, NULL);
 
 INSERT INTO AccountMasterPaymentTerm (AccountMasterPaymentTermId, AccountMasterId, PaymentTermMasterId, EventName, Percentage, CreditDays) VALUES
     (13, 11, 2, 'Invoice', 100, 30),
@@ -42,10 +43,12 @@ INSERT INTO AccountMasterPaymentTerm (AccountMasterPaymentTermId, AccountMasterI
     (23, 21, 2, 'Invoice', 100, 30), (24, 22, 2, 'Invoice', 100, 30);
 
 INSERT INTO TaxMaster (TaxMasterId, TransactionName, IsItemLevel) VALUES
-    (41, 'GST 18%', false), (42, 'Exempt', false);
+    (41, 'GST 18%', false), (42, 'Exempt', false), (45, 'GST 18% less TDS 2%', false);
 
 INSERT INTO TaxMasterDetails (TaxMasterDetailsId, TaxMasterId, TaxName, AccountMasterId, Percentage, CalculationOrder, FieldName) VALUES
-    (43, 41, 'CGST 9%', 32, 9, 1, 'GSTNo'), (44, 41, 'SGST 9%', 33, 9, 2, 'GSTNo');
+    (43, 41, 'CGST 9%', 32, 9, 1, 'GSTNo'), (44, 41, 'SGST 9%', 33, 9, 2, 'GSTNo'),
+    (46, 45, 'CGST 9%', 32, 9, 1, 'GSTNo'), (47, 45, 'SGST 9%', 33, 9, 2, 'GSTNo');
+INSERT INTO TaxMasterDetails (TaxMasterDetailsId, TaxMasterId, TaxName, AccountMasterId, Percentage, CalculationOrder, IsTDS) VALUES (48, 45, 'TDS 2%', 36, -2, 3, true);
 
 INSERT INTO ItemMaster (ItemMasterId, ItemCode, ItemName, UnitName, StockMaintain, Rate) VALUES
     (51, 'HO-68', 'Hydraulic Oil 68', 'Ltr', 1, 180),

@@ -95,8 +95,9 @@ INSERT INTO FinancialEffectFormWiseDetails (FinancialEffectFormWiseDetailsId, Fi
     (93, 91, 0, 'Credit', 'NetAmount', 1), (94, 91, 501, 'Debit', 'GrossAmount', 2), (95, 91, 0, 'Debit', 'Tax', 3);
 
 -- Seed rows: the parties of the utilization rows, an entry (document 2, with terms) pending for Apex (11) and Bharat (12),
--- and invoice 1 that took utilization row 232.
+-- and invoice 1 that took utilization row 232; Apex is liable to TDS once its credits of a year pass 30000.
 UPDATE EquipmentUtilizationDetails SET AccountMasterId = 11 WHERE EquipmentUtilizationDetailsId IN (232, 233);
+UPDATE AccountMaster SET TDSLimit = 30000 WHERE AccountMasterId = 11;
 INSERT INTO EquipmentUtilization (EquipmentUtilizationId, DocumentNo, SerialNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, DivisionMasterId, CategoryMasterId, CurrencyMasterId, YearId, Terms1, Terms2) VALUES
     (541, 2, 'EU/2', '2026-06-05', 1, 1, 1, 1, 1, 1, 'Operator and fuel by the hirer.', 'Minimum billing of one hour a day.');
 INSERT INTO EquipmentUtilizationDetails (EquipmentUtilizationDetailsId, EquipmentUtilizationId, SerialNo, EquipmentMasterId, StartDateTime, EndDateTime, OutputQuantity, AccountMasterId) VALUES

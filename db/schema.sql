@@ -82,7 +82,7 @@ CREATE TABLE TransporterMaster (
     TransporterName varchar(100) NOT NULL
 );
 
--- Accounts: parties, service engineers and ledgers (AccountType)
+-- Accounts: parties, service engineers and ledgers (AccountType); a party with a TDSLimit is liable to TDS once its credits of a year pass it
 CREATE TABLE AccountMaster (
     AccountMasterId numeric(18,0) PRIMARY KEY DEFAULT nextval('IdSeq'),
     CompanyMasterId numeric(18,0) NOT NULL REFERENCES CompanyMaster,
@@ -93,6 +93,7 @@ CREATE TABLE AccountMaster (
     TransporterMasterId numeric(18,0) NOT NULL DEFAULT 0,
     PANNo varchar(20),
     GSTNo varchar(20),
+    TDSLimit numeric(18,2),
     IsActive boolean NOT NULL DEFAULT true
 );
 
@@ -105,7 +106,7 @@ CREATE TABLE AccountMasterPaymentTerm (
     CreditDays int NOT NULL DEFAULT 0
 );
 
--- Tax types (transaction types) and their tax rows; FieldName names an AccountMaster property the tax needs
+-- Tax types (transaction types) and their tax rows; FieldName names an AccountMaster property the tax needs; IsTDS marks a TDS row
 CREATE TABLE TaxMaster (
     TaxMasterId numeric(18,0) PRIMARY KEY DEFAULT nextval('IdSeq'),
     TransactionName varchar(100) NOT NULL,
@@ -119,7 +120,8 @@ CREATE TABLE TaxMasterDetails (
     AccountMasterId numeric(18,0) NOT NULL REFERENCES AccountMaster,
     Percentage numeric(18,2) NOT NULL,
     CalculationOrder int NOT NULL DEFAULT 1,
-    FieldName varchar(50) NOT NULL DEFAULT ''
+    FieldName varchar(50) NOT NULL DEFAULT '',
+    IsTDS boolean NOT NULL DEFAULT false
 );
 
 CREATE TABLE ItemMaster (

@@ -319,11 +319,17 @@ namespace VellaNo.Presentation.Windows.Controls
         }
 
         /// <summary>
-        /// Checks the tax deducted at source on a party's amount; the database holds no TDS setup, so every amount passes.
+        /// Checks the tax deducted at source on a party's amount: once the party's credits of the financial year holding the
+        /// document date, with the amount, pass the party's TDS limit, the transaction type must carry a TDS row.
         /// </summary>
         protected bool TDSValidation(decimal accountMasterId, decimal companyMasterId, decimal amount, DateTime documentDate, TaxMaster taxMaster)
         {
-            return true;
+            AccountMaster oParty = BLLAccountMaster.GetObject(accountMasterId, null);
+            if (oParty == null || oParty.TDSLimit == 0 || BLLAccountMaster.GetCreditAmount(accountMasterId, companyMasterId, documentDate) + amount <= oParty.TDSLimit
+                || (taxMaster != null && BLLTaxMaster.HasTDS(taxMaster.TaxMasterId)))
+                return true;
+            ShowMessage(ResourceAccessor.GetString("TDSValidation").Replace("<P1>", oParty.AccountName).Replace("<P2>", oParty.TDSLimit.ToString("0.00")), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
         }
         #endregion Protected Methods
 

@@ -280,6 +280,7 @@ namespace VellaNo.Tests
         {
             object lvCount = DataAccess.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilizationInvoice");
             Form lvForm = Open();
+            decimal lvId = 0;
             try
             {
                 FormDriver.Click(lvForm, "btnSave");
@@ -314,11 +315,28 @@ namespace VellaNo.Tests
                 FormDriver.Messages.Clear();
                 FormDriver.Click(lvForm, "btnSave");
                 Assert.Contains(FormDriver.Messages, o => o.StartsWith("GSTNo"));
+
+                FormDriver.Click(lvForm, "btnRefresh");
+                FormDriver.Click(lvForm, "btnAdd");
+                Pick(lvForm, "txtPartyName", "Apex Constructions");
+                AddEquipment(lvForm, "Excavator JCB 220");
+                Edit(lvForm, 542, "Selection", true);
+                Edit(lvForm, 542, "Rate", 5000);
+                Edit(lvForm, 542, "RatePer", "Hours");
+                Pick(lvForm, "txtTransactionType", "GST 18%");
+                FormDriver.Click(lvForm, "btnSave");
+                Assert.Contains("Apex Constructions is liable to TDS above 30000.00 a year: choose a transaction type with TDS.", FormDriver.Messages);
                 Assert.Equal(lvCount, DataAccess.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilizationInvoice"));
+                Pick(lvForm, "txtTransactionType", "GST 18% less TDS 2%");
+                FormDriver.Click(lvForm, "btnSave");
+                lvId = Convert.ToDecimal(DataAccess.ExecuteScalar("SELECT MAX(EquipmentUtilizationInvoiceId) FROM EquipmentUtilizationInvoice"));
+                Assert.Equal(29000m, DataAccess.ExecuteScalar("SELECT NetAmount FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
             }
             finally
             {
                 FormDriver.Close(lvForm);
+                if (lvId > 551)
+                    BLLEquipmentUtilizationInvoice.Delete(lvId);
             }
         }
 }

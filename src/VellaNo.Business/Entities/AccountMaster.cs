@@ -18,5 +18,9 @@ namespace VellaNo.Business.Entitites
         public string TransporterIdName { get; set; }
         public string PANNo { get; set; }
         public string GSTNo { get; set; }
+        /// <summary>
+        /// The credits of a year above which the party is liable to tax deducted at source (0: not liable).
+        /// </summary>
+        public decimal TDSLimit { get; set; }
     }
 }

@@ -34,7 +34,7 @@ namespace VellaNo.Business.Logic
 
         /// <summary>
         /// The equipment (table EquipmentUtilizationInvoiceEquipmentDetails) and the billed utilization rows, selected
-        /// (table EquipmentUtilizationInvoiceUtilizationDetails) of an invoice.
+        /// (table EquipmentUtilizationInvoiceUtilizationDetails, with every user-defined field of the rows' UDF table) of an invoice.
         /// </summary>
         public static DataSet Get(decimal equipmentUtilizationInvoiceId, short formId)
         {
@@ -45,7 +45,7 @@ namespace VellaNo.Business.Logic
                 "WHERE EUIED.EquipmentUtilizationInvoiceId = @p0 ORDER BY EUIED.SerialNo", equipmentUtilizationInvoiceId);
             lvdtEquipment.TableName = "EquipmentUtilizationInvoiceEquipmentDetails";
             DataTable lvdtUtilization = DataAccess.GetDataTable("SELECT true AS \"Selection\", EUID.EquipmentUtilizationInvoiceDetailsId AS \"EquipmentUtilizationInvoiceDetailsId\", " +
-                UtilizationColumns + ", EUIDU.UDF_Operator_354 AS \"UDF_Operator_354\", EUID.Rate AS \"Rate\", EUID.RatePer AS \"RatePer\", " +
+                UtilizationColumns + DataAccess.UdfColumns("EquipmentUtilizationInvoiceDetailsUDF", "EUIDU") + ", EUID.Rate AS \"Rate\", EUID.RatePer AS \"RatePer\", " +
                 "EUID.RatePerQuantity AS \"RatePerQuantity\", EUID.Quantity AS \"Quantity\", EUID.DiscountRate AS \"DiscountRate\", EUID.DiscountAmount AS \"DiscountAmount\", " +
                 "EUID.Amount AS \"Amount\", EUID.Amount AS \"ItemAmount\" FROM EquipmentUtilizationInvoiceDetails EUID WITH(NOLOCK) " +
                 "INNER JOIN EquipmentUtilizationDetails EUD WITH(NOLOCK) ON EUD.EquipmentUtilizationDetailsId = EUID.EquipmentUtilizationDetailsId " +

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using VellaNo.Business.Entitites;
 
@@ -14,6 +15,14 @@ namespace VellaNo.Business.Logic
         public static TaxMaster GetObject(decimal taxMasterId)
         {
             return DataAccess.GetObject<TaxMaster>(null, "SELECT * FROM TaxMaster WITH(NOLOCK) WHERE TaxMasterId = @p0", taxMasterId);
+        }
+
+        /// <summary>
+        /// Whether the type carries a row of tax deducted at source.
+        /// </summary>
+        public static bool HasTDS(decimal taxMasterId)
+        {
+            return Convert.ToInt32(DataAccess.ExecuteScalar("SELECT COUNT(1) FROM TaxMasterDetails WITH(NOLOCK) WHERE TaxMasterId = @p0 AND IsTDS = true", taxMasterId)) > 0;
         }
 
         /// <summary>

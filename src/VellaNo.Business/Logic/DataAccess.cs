@@ -193,6 +193,15 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
+        /// The user-defined (UDF_) columns that a rows' UDF table holds, as a select list of the alias's columns (each led by a comma).
+        /// </summary>
+        public static string UdfColumns(string tableName, string alias)
+        {
+            return string.Concat(GetDataTable("SELECT * FROM " + tableName + " WHERE 1 = 0").Columns.Cast<DataColumn>()
+                .Where(o => o.ColumnName.StartsWith("UDF_", StringComparison.OrdinalIgnoreCase)).Select(o => ", " + alias + "." + o.ColumnName));
+        }
+
+        /// <summary>
         /// Stores the audit record of a change: the entry as it was (the trace object's properties and the trace data set's XML).
         /// </summary>
         public static void SaveTrace(SqlServerConnection db, short formId, string tableName, decimal id, TransactionEntity traceObject, DataSet traceData)

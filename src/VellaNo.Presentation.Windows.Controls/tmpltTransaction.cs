@@ -37,6 +37,8 @@ namespace VellaNo.Presentation.Windows.Controls
         readonly List<(string Reason, bool RestrictEdit, bool RestrictDelete)> pvDisableReasons = new List<(string, bool, bool)>();
         bool pvIdle = true;
         bool pvLoading;
+        /// <summary>The options (radio buttons) of the screen as it opened; a new entry starts from them.</summary>
+        readonly Dictionary<RadioButton, bool> pvOptionDefaults = new Dictionary<RadioButton, bool>();
         #endregion Private Data Members
 
         #region Constructors
@@ -253,7 +255,7 @@ namespace VellaNo.Presentation.Windows.Controls
         }
 
         /// <summary>
-        /// Shows the header of a retrieved document: the header fields, terms and user-defined field values.
+        /// Shows the header of a retrieved document: the header fields, transporter, terms and user-defined field values.
         /// </summary>
         protected void RetrieveCommonControl(TransactionEntity entity)
         {
@@ -274,6 +276,8 @@ namespace VellaNo.Presentation.Windows.Controls
                     dtpRefDate.Value = entity.RefDate.Value;
                 txtCompanyConversion.Text = entity.CompanyConversion.ToString(CultureInfo.CurrentCulture);
                 txtBranchConversion.Text = entity.BranchConversion.ToString(CultureInfo.CurrentCulture);
+                txtBaseTransporterName.Text = entity.TransporterName;
+                txtBaseTransporterName.Tag = entity.TransporterMasterId;
                 SetTerms(rchtxtTerms1, entity.Terms1);
                 SetTerms(rchtxtTerms2, entity.Terms2);
                 FinancialPostingOption = entity.FinancialPostingOption;
@@ -431,7 +435,7 @@ namespace VellaNo.Presentation.Windows.Controls
         }
 
         /// <summary>
-        /// Empties the screen: every grid's rows, the user-defined field values, terms, tax structure, payment terms and finance effect.
+        /// Empties the screen: every grid's rows and row filter, every lookup box, the options as the screen opened, the user-defined field values, terms, tax structure, payment terms and finance effect.
         /// </summary>
         private void ClearScreen()
         {
@@ -463,12 +467,34 @@ namespace VellaNo.Presentation.Windows.Controls
                 if (lvControl is CMTaxStructure || lvControl is CMPaymentTerms || lvControl == dgvUserDefinedFields || lvControl == dgvFinanceEffect)
                     continue;
                 DataGridView lvGrid = lvControl as DataGridView;
-                DataTable lvdtSource = lvGrid == null ? null : lvGrid.DataSource as DataTable ?? (lvGrid.DataSource as DataView)?.Table;
-                if (lvdtSource != null)
-                    lvdtSource.Clear();
+                DataView lvdvSource = lvGrid == null ? null : lvGrid.DataSource as DataView ?? (lvGrid.DataSource as DataTable)?.DefaultView;
+                if (lvdvSource != null)
+                {
+                    lvdvSource.Table.Clear();
+                    lvdvSource.RowFilter = string.Empty;
+                }
+                RadioButton lvOption = lvControl as RadioButton;
+                if (lvOption != null && pvOptionDefaults.ContainsKey(lvOption))
+                    lvOption.Checked = pvOptionDefaults[lvOption];
+                CMTextBox lvLookup = lvControl as CMTextBox;
+                if (lvLookup != null && lvLookup.Search != null && lvLookup.Search.Source != PresentationRepository.SearchFor.None)
+                {
+                    lvLookup.Text = string.Empty;
+                    lvLookup.Tag = null;
+                }
                 if (lvControl is CMDataGridViewDescriptive)
                     ((CMDataGridViewDescriptive)lvControl).HelpText = string.Empty;
                 ClearGrids(lvControl);
+            }
+        }
+
+        private void RememberOptions(Control parent)
+        {
+            foreach (Control lvControl in parent.Controls)
+            {
+                if (lvControl is RadioButton)
+                    pvOptionDefaults[(RadioButton)lvControl] = ((RadioButton)lvControl).Checked;
+                RememberOptions(lvControl);
             }
         }
 
@@ -505,7 +531,8 @@ namespace VellaNo.Presentation.Windows.Controls
 
         #region Overridden Methods
         /// <summary>
-        /// Shows the form name as the title (the designers set their class name) and adds the tab of the user-defined fields after the screen has chosen its tabs.
+        /// Shows the form name as the title (the designers set their class name), adds the tab of the user-defined fields after the screen has chosen its tabs
+        /// and remembers the screen's options as it opens.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -514,6 +541,7 @@ namespace VellaNo.Presentation.Windows.Controls
                 Text = FormName;
             if (UserDefinedFields != null && UserDefinedFields.Rows.Count > 0 && !tabctrlTransactionTabs.TabPages.Contains(tabpgUserDefinedFields))
                 tabctrlTransactionTabs.TabPages.Add(tabpgUserDefinedFields);
+            RememberOptions(this);
             ActiveControl = txtDocNo;
         }
 

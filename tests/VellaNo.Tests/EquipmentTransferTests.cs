@@ -151,6 +151,10 @@ namespace VellaNo.Tests
                 Assert.Equal(203m, Scalar("SELECT LocationMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 301"));
                 Assert.Equal("2 2 201", Scalar("SELECT BranchGodownMasterId || ' ' || DivisionMasterId || ' ' || LocationMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 302"));
                 Assert.Equal(1m, Scalar("SELECT BranchGodownMasterId FROM EquipmentMaster WHERE EquipmentMasterId = 303"));
+
+                FormDriver.Click(lvForm, "btnAdd");
+                FormDriver.Click(lvForm, "cmbtnGo");
+                Assert.Equal(0, FormDriver.Run(() => lvGrid.Rows.Count));
             }
             finally
             {

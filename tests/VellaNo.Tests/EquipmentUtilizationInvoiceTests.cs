@@ -183,7 +183,7 @@ namespace VellaNo.Tests
                 FormDriver.Click(lvForm, "btnEdit");
                 Edit(lvForm, 543, "Selection", false);
                 FormDriver.Click(lvForm, "btnSave");
-                Assert.Equal(new object[] { 2250m, 2655m }, Query("SELECT GrossAmount, NetAmount FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId).Rows[0].ItemArray);
+                Assert.Equal(new object[] { 2250m, 2655m, 1m }, Query("SELECT GrossAmount, NetAmount, TransporterMasterId FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId).Rows[0].ItemArray);
                 Assert.Equal(542m, DataAccess.ExecuteScalar("SELECT EquipmentUtilizationDetailsId FROM EquipmentUtilizationInvoiceDetails WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
                 Assert.Equal(2655m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0 AND CreditDebit = 'Credit'", lvId));
                 Assert.Equal(2655m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoicePaymentTerm WHERE EquipmentUtilizationInvoiceId = @p0", lvId));

@@ -284,10 +284,19 @@ namespace VellaNo.Tests
         [Fact]
         public void RetrieveShowsTheFourTabsAsSaved()
         {
-            Form lvForm = Retrieve(1);
+            Form lvForm = Open();
             try
             {
                 CMDataGridView lvIndents = Grid(lvForm, "dgvBreakDownIndentDetails"), lvCare = Grid(lvForm, "dgvEquipmentCareDetails"), lvLines = Grid(lvForm, "dgvEquipmentOrParameter");
+                CMDataGridView lvPending = Grid(lvForm, "dgvEquipmentOrParameterPending");
+                ShowTab(lvForm, "tabpgEquipmentOrParameterWise");
+                FormDriver.Run(() => FormDriver.Find<RadioButton>(lvForm, "rbtnParameterWiseEquipment").Checked = true);
+                FormDriver.Click(lvForm, "btnGetDataEquipmentOrParameterWise");
+                Enter(lvPending, Row(lvPending, "ParameterName", "Hook Load Test"));
+                ShowTab(lvForm, "tabpgStockIssue");
+                FormDriver.Click(lvForm, "btnRefresh");
+                FormDriver.Run(() => FormDriver.Find<TextBox>(lvForm, "txtDocNo").Text = "1");
+                FormDriver.Click(lvForm, "btnRetrieve");
                 Assert.Equal("Ravi Kumar", FormDriver.Find<CMTextBox>(lvForm, "txtServiceEngineer").Text);
                 Assert.Equal("InProcess", Cell(lvIndents, Row(lvIndents, "BreakDownIndentId", 703), "RecoveryStatusCaption"));
                 ShowTab(lvForm, "tabpgEquipmentCareDetails");

@@ -12,8 +12,6 @@ namespace VellaNo.Business.Entitites
         public string PartyAccountName { get; set; }
         public decimal TaxMasterId { get; set; }
         public string TransactionName { get; set; }
-        public decimal TransporterMasterId { get; set; }
-        public string TransporterName { get; set; }
         public decimal GrossAmount { get; set; }
         public decimal NetAmount { get; set; }
     }

@@ -12,6 +12,8 @@ namespace VellaNo.Business.Entitites
         public string Terms1 { get; set; }
         public string Terms2 { get; set; }
         public byte FinancialPostingOption { get; set; }
+        public decimal TransporterMasterId { get; set; }
+        public string TransporterName { get; set; }
         public decimal LoginDetailsTransactionId { get; set; }
         public string UDFColumnNames { get; set; }
         public string UDFString { get; set; }

@@ -175,7 +175,7 @@ namespace VellaNo.Presentation.Windows.Controls
                 return;
             DataRow lvdrPicked = lvdtPicked.Rows[0];
             DataRowView lvdrv = rowIndex >= 0 && rowIndex != NewRowIndex ? Rows[rowIndex].DataBoundItem as DataRowView : null;
-            DataRow lvdrTarget = lvdrv == null ? pvdtSource.NewRow() : lvdrv.Row;
+            DataRow lvdrTarget = lvdrv == null ? NewTableRow() : lvdrv.Row;
             foreach (DataColumn lvdcPicked in lvdtPicked.Columns)
             {
                 string lvTargetName = lvdcPicked.ColumnName == "UniqueMasterId" ? BLLSearch.IdColumn(lvSource) : lvdcPicked.ColumnName;
@@ -237,8 +237,21 @@ namespace VellaNo.Presentation.Windows.Controls
         {
             if (pvdtSource == null || ReadOnly)
                 return false;
-            pvdtSource.Rows.Add(pvdtSource.NewRow());
+            pvdtSource.Rows.Add(NewTableRow());
             return true;
+        }
+
+        /// <summary>
+        /// A new row of the table holding the values that the view's filter sets ("Column = value" terms joined by AND), so that
+        /// the row stays in view: .NET's grid shows its new row whatever the filter until the screen has filled it.
+        /// </summary>
+        DataRow NewTableRow()
+        {
+            DataRow lvdrNew = pvdtSource.NewRow();
+            foreach (string[] lvTerm in pvdtSource.DefaultView.RowFilter.Split(new[] { " AND " }, StringSplitOptions.RemoveEmptyEntries).Select(o => o.Split('=')))
+                if (lvTerm.Length == 2 && pvdtSource.Columns.Contains(lvTerm[0].Trim()))
+                    lvdrNew[lvTerm[0].Trim()] = lvTerm[1].Trim().Trim('\'');
+            return lvdrNew;
         }
 
         void SubscribeSource(bool subscribe)
@@ -330,6 +343,22 @@ namespace VellaNo.Presentation.Windows.Controls
             if (rowIndex >= 0 && rowIndex == NewRowIndex && !pvInternal && (throughMouseClick || rowIndex > 0))
                 AddTableRow();
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>
+        /// Works out a discount cell that the user has edited before the screen's handler runs: the other of the discount rate and
+        /// amount, then the row's amount (quantity x rate per rate quantity, less the discount).
+        /// </summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            string lvName = e.ColumnIndex >= 0 && e.RowIndex >= 0 ? Columns[e.ColumnIndex].Name : string.Empty;
+            if (lvName.Length > 0 && (lvName == DiscountRateColumnName || lvName == DiscountAmountColumnName) && Columns.Contains("Quantity") && Columns.Contains("Rate"))
+            {
+                CalculateDiscountAmount(e.ColumnIndex, e.RowIndex);
+                this[AmountColumnName, e.RowIndex].Value = CalculateItemAmount(ToDecimal(this["Quantity", e.RowIndex].Value), ToDecimal(this["Rate", e.RowIndex].Value),
+                    Columns.Contains("RatePerQuantity") ? ToDecimal(this["RatePerQuantity", e.RowIndex].Value) : 1, ToDecimal(this[DiscountAmountColumnName, e.RowIndex].Value), GlobalRepository.FormMode.Add);
+            }
+            base.OnCellEndEdit(e);
         }
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)

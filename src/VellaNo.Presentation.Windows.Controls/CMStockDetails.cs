@@ -49,6 +49,16 @@ namespace VellaNo.Presentation.Windows.Controls
         public bool ShowGenerateBatchControls { get; set; }
         public bool TotalItemQuantityValidation { get; set; }
         public bool ValidateBatchNo { get; set; }
+
+        /// <summary>The amount of the items issued: the ItemAmount of each item row with a quantity taken from its batches.</summary>
+        public decimal IssuedAmount
+        {
+            get
+            {
+                return pvdtItemDetail == null || pvdtBatchDetails == null ? 0 : Math.Round(pvdtItemDetail.AsEnumerable()
+                    .Where(o => pvdtBatchDetails.Select("ReferenceUniqueId = " + o["UniqueId"] + " AND Quantity > 0").Length > 0).Sum(o => o.Field<decimal>("ItemAmount")), 2, MidpointRounding.AwayFromZero);
+            }
+        }
         #endregion
 
         #region Methods

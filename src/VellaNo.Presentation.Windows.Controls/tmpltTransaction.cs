@@ -289,13 +289,22 @@ namespace VellaNo.Presentation.Windows.Controls
         /// <summary>
         /// Builds the ledger rows of the document from the form's finance setup and the tax structure's amounts:
         /// each setup row on the gross or net amount (account 0: the party), or one row per tax on its account.
+        /// The gross amount of a screen issuing stock follows the items issued; a retrieved document keeps the ledger rows loaded.
         /// </summary>
         protected void CalculateFinanceAmount()
         {
             if (FinanceEffect == null)
                 return;
-            FinanceEffect.Clear();
-            foreach (DataRow lvdrSetup in pvdtFinanceSetup.Rows)
+            CMStockDetails lvStock = StockDetails(this);
+            if (lvStock != null && ttTaxStructure.GrossAmount != lvStock.IssuedAmount)
+            {
+                ttTaxStructure.GrossAmount = lvStock.IssuedAmount;
+                return;
+            }
+            bool lvSaved = CurrentMode == GlobalRepository.FormMode.View && FinanceEffect.Rows.Count > 0;
+            if (!lvSaved)
+                FinanceEffect.Clear();
+            foreach (DataRow lvdrSetup in lvSaved ? Enumerable.Empty<DataRow>() : pvdtFinanceSetup.AsEnumerable())
             {
                 string lvAmountOn = lvdrSetup["AmountOn"].ToString();
                 if (lvAmountOn == "Tax")
@@ -350,6 +359,20 @@ namespace VellaNo.Presentation.Windows.Controls
         private static string GetTerms(RichTextBox richTextBox)
         {
             return richTextBox.TextLength == 0 ? null : richTextBox.Rtf;
+        }
+
+        /// <summary>
+        /// The stock issue below the control whose issued amount is the document's gross amount (SetGrossAmountInTax); null when none.
+        /// </summary>
+        private static CMStockDetails StockDetails(Control parent)
+        {
+            foreach (Control lvControl in parent.Controls)
+            {
+                CMStockDetails lvStock = lvControl as CMStockDetails ?? StockDetails(lvControl);
+                if (lvStock != null && lvStock.SetGrossAmountInTax)
+                    return lvStock;
+            }
+            return null;
         }
 
         private decimal FinanceTotal(GlobalRepository.CreditorDebit creditDebit)

@@ -88,18 +88,20 @@ namespace VellaNo.Tests
             return DataAccess.GetDataTable(sql, values);
         }
 
-        /// <summary>Saves a new invoice of Apex for rows 542 (270 minutes, 10% discount) and 543 (75 minutes) at 500 an hour, GST 18%.</summary>
+        /// <summary>Saves a new invoice of Apex for rows 542 (270 minutes, 10% discount) and 543 (75 minutes, 100 discount) at 500 an hour, GST 18%.</summary>
         static decimal SaveApexInvoice(Form form)
         {
             Pick(form, "txtPartyName", "Apex Constructions");
             AddEquipment(form, "Excavator JCB 220");
             Edit(form, 542, "Selection", true);
-            Edit(form, 542, "DiscountRate", 10);
             Edit(form, 542, "Rate", 500);
             Edit(form, 542, "RatePer", "Hours");
+            Edit(form, 542, "DiscountRate", 10);
             Edit(form, 543, "Selection", true);
             Edit(form, 543, "Rate", 500);
             Edit(form, 543, "RatePer", "Hours");
+            Edit(form, 543, "DiscountAmount", 100);
+            Edit(form, 543, "Rate", 500);
             Pick(form, "txtTransactionType", "GST 18%");
             FormDriver.Messages.Clear();
             FormDriver.Click(form, "btnSave");
@@ -118,14 +120,14 @@ namespace VellaNo.Tests
                 DataRow lvInvoice = Query("SELECT * FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId).Rows[0];
                 Assert.Equal(11m, lvInvoice["PartyAccountMasterId"]);
                 Assert.Equal(1m, lvInvoice["TransporterMasterId"]);
-                Assert.Equal(3250m, lvInvoice["GrossAmount"]);
-                Assert.Equal(3835m, lvInvoice["NetAmount"]);
+                Assert.Equal(3150m, lvInvoice["GrossAmount"]);
+                Assert.Equal(3717m, lvInvoice["NetAmount"]);
                 Assert.Contains(FormDriver.Messages, o => o.Contains(lvInvoice["DocumentNo"].ToString()));
-                Assert.Equal(new[] { "2250.00 Hours 5.000", "1000.00 Hours 2.000" }, Query("SELECT Amount, RatePer, Quantity FROM EquipmentUtilizationInvoiceDetails WHERE EquipmentUtilizationInvoiceId = @p0 ORDER BY SerialNo", lvId)
+                Assert.Equal(new[] { "2250.00 Hours 5.000", "900.00 Hours 2.000" }, Query("SELECT Amount, RatePer, Quantity FROM EquipmentUtilizationInvoiceDetails WHERE EquipmentUtilizationInvoiceId = @p0 ORDER BY SerialNo", lvId)
                     .AsEnumerable().Select(o => o[0] + " " + o[1] + " " + o[2]));
                 Assert.Equal("Kiran", Query("SELECT UDF_Operator_354 FROM EquipmentUtilizationInvoiceDetailsUDF U INNER JOIN EquipmentUtilizationInvoiceDetails D ON D.EquipmentUtilizationInvoiceDetailsId = U.EquipmentUtilizationInvoiceDetailsId WHERE D.EquipmentUtilizationDetailsId = 543").Rows[0][0]);
-                Assert.Equal(3835m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0 AND AccountMasterId = 11 AND CreditDebit = 'Credit'", lvId));
-                Assert.Equal(3835m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoicePaymentTerm WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
+                Assert.Equal(3717m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0 AND AccountMasterId = 11 AND CreditDebit = 'Credit'", lvId));
+                Assert.Equal(3717m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoicePaymentTerm WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
                 Assert.Equal(0, BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet(221, DateTime.Today, "", 11, 102).Rows.Count);
 
                 Form lvUtilization = FormDriver.Open("EquipmentUtilization");

@@ -266,12 +266,21 @@ namespace VellaNo.Tests
                 Assert.True(Edit(lvBatches, Row(lvBatches, "BatchNo", "HO-2612"), "Quantity", 2m));
                 Enter(lvItems, Row(lvItems, "ItemCode", "AF-110"));
                 Assert.True(Edit(lvBatches, Row(lvBatches, "BatchNo", "AF-2609"), "Quantity", 1m));
+                FormDriver.OnDialog = FormDriver.PickRow("EP2 Grease");
+                Edit(lvItems, FormDriver.Run(() => lvItems.NewRowIndex), "ItemName", null);
+                Assert.True(Edit(lvItems, Row(lvItems, "ItemCode", "GR-EP2"), "Quantity", 3m));
+                Assert.True(Edit(lvBatches, Row(lvBatches, "BatchNo", "GR-2610"), "Quantity", 3m));
                 Assert.True(lvLeaveStock(), string.Join(" | ", FormDriver.Messages));
+                FormDriver.Run(() => FormDriver.Find<TabControl>(lvForm, "tabctrlTransactionTabs").Focus());
+                ShowTab(lvForm, "tabpgFinanceEffect");
+                Assert.Equal("Debit: 4070.00    Credit: 4070.00", FormDriver.Run(() => FormDriver.Find<Label>(lvForm, "lblFinanceTotals").Text));
 
                 int lvDocumentNo = Save(lvForm);
                 Assert.True(lvDocumentNo > 0, string.Join(" | ", FormDriver.Messages));
-                Assert.Equal(3110m, Convert.ToDecimal(Scalar("SELECT GrossAmount FROM PrevCareAndRec WHERE DocumentNo = @p0", lvDocumentNo)));
-                Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM PrevCareAndRecStockIssueBatchDetails B JOIN PrevCareAndRec P ON P.PrevCareAndRecId = B.PrevCareAndRecId WHERE P.DocumentNo = @p0", lvDocumentNo)));
+                Assert.Equal(4070m, Convert.ToDecimal(Scalar("SELECT GrossAmount FROM PrevCareAndRec WHERE DocumentNo = @p0", lvDocumentNo)));
+                Assert.Equal(721m, Scalar("SELECT D.ReferenceId FROM PrevCareAndRecStockIssueDetails S JOIN PrevCareAndRecDetails D ON D.PrevCareAndRecDetailsId = S.PrevCareAndRecDetailsId " +
+                    "JOIN PrevCareAndRec P ON P.PrevCareAndRecId = D.PrevCareAndRecId WHERE P.DocumentNo = @p0 AND S.ItemMasterId = 52", lvDocumentNo));
+                Assert.Equal(4m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM PrevCareAndRecStockIssueBatchDetails B JOIN PrevCareAndRec P ON P.PrevCareAndRecId = B.PrevCareAndRecId WHERE P.DocumentNo = @p0", lvDocumentNo)));
                 Assert.Equal(30m, Convert.ToDecimal(Scalar("SELECT Quantity FROM ItemBatchStock WHERE ItemBatchStockId = 741")));
                 Assert.Equal(58m, Convert.ToDecimal(Scalar("SELECT Quantity FROM ItemBatchStock WHERE ItemBatchStockId = 742")));
             }
@@ -301,6 +310,7 @@ namespace VellaNo.Tests
                 CMDataGridView lvItems = Grid(lvForm, "dgvDetailGrid"), lvBatches = Grid(lvForm, "dgvBatchSelectedGrid");
                 Assert.Equal(2m, Convert.ToDecimal(Cell(lvItems, Row(lvItems, "ItemCode", "GR-EP2"), "Quantity")));
                 Assert.Equal(2m, Convert.ToDecimal(Cell(lvBatches, Row(lvBatches, "BatchNo", "GR-2610"), "Quantity")));
+                Assert.Equal(new[] { "34 Debit 640.00", "35 Credit 640.00" }, FormDriver.Run(() => ((tmpltTransaction)lvForm).FinanceEffect.AsEnumerable().Select(o => o["AccountMasterId"] + " " + o["CreditDebit"] + " " + o["Amount"]).ToArray()));
             }
             finally
             {

@@ -289,14 +289,14 @@ namespace VellaNo.Presentation.Windows.Controls
         /// <summary>
         /// Builds the ledger rows of the document from the form's finance setup and the tax structure's amounts:
         /// each setup row on the gross or net amount (account 0: the party), or one row per tax on its account.
-        /// The gross amount of a screen issuing stock follows the items issued; a retrieved document keeps the ledger rows loaded.
+        /// While an entry is made, the gross amount of a screen issuing stock follows the items issued; a retrieved document keeps the ledger rows loaded.
         /// </summary>
         protected void CalculateFinanceAmount()
         {
             if (FinanceEffect == null)
                 return;
             CMStockDetails lvStock = StockDetails(this);
-            if (lvStock != null && ttTaxStructure.GrossAmount != lvStock.IssuedAmount)
+            if (lvStock != null && CurrentMode != GlobalRepository.FormMode.View && ttTaxStructure.GrossAmount != lvStock.IssuedAmount)
             {
                 ttTaxStructure.GrossAmount = lvStock.IssuedAmount;
                 return;

@@ -142,10 +142,7 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         public void CalculateDiscountAmount(int columnIndex, int rowIndex)
         {
-            decimal lvBase = Columns.Contains("Quantity") && Columns.Contains("Rate")
-                ? CalculateItemAmount(ToDecimal(this["Quantity", rowIndex].Value), ToDecimal(this["Rate", rowIndex].Value),
-                    Columns.Contains("RatePerQuantity") ? ToDecimal(this["RatePerQuantity", rowIndex].Value) : 1, 0, GlobalRepository.FormMode.Add)
-                : ToDecimal(this[AmountColumnName, rowIndex].Value);
+            decimal lvBase = Columns.Contains("Quantity") && Columns.Contains("Rate") ? RowAmount(rowIndex, 0) : ToDecimal(this[AmountColumnName, rowIndex].Value);
             if (Columns[columnIndex].Name == DiscountRateColumnName)
                 this[DiscountAmountColumnName, rowIndex].Value = Math.Round(lvBase * ToDecimal(this[DiscountRateColumnName, rowIndex].Value) / 100, 2, MidpointRounding.AwayFromZero);
             else if (Columns[columnIndex].Name == DiscountAmountColumnName && lvBase != 0)
@@ -158,6 +155,25 @@ namespace VellaNo.Presentation.Windows.Controls
         public decimal CalculateItemAmount(decimal quantity, decimal rate, decimal ratePerQuantity, decimal discountAmount, GlobalRepository.FormMode mode)
         {
             return Math.Round(quantity * rate / (ratePerQuantity == 0 ? 1 : ratePerQuantity) - discountAmount, 2, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// The amount of a row of the grid: its quantity x rate per rate quantity, less the discount.
+        /// </summary>
+        decimal RowAmount(int rowIndex, decimal discountAmount)
+        {
+            return CalculateItemAmount(ToDecimal(this["Quantity", rowIndex].Value), ToDecimal(this["Rate", rowIndex].Value),
+                Columns.Contains("RatePerQuantity") ? ToDecimal(this["RatePerQuantity", rowIndex].Value) : 1, discountAmount, GlobalRepository.FormMode.Add);
+        }
+
+        /// <summary>
+        /// Raises RowValidating for the current row; false when it is refused.
+        /// </summary>
+        bool ValidateCurrentRow()
+        {
+            DataGridViewCellCancelEventArgs lvArgs = new DataGridViewCellCancelEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+            OnRowValidating(lvArgs);
+            return !lvArgs.Cancel;
         }
 
         /// <summary>
@@ -333,13 +349,8 @@ namespace VellaNo.Presentation.Windows.Controls
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             // Mono's grid raises no RowValidating: the row that the user leaves is validated here, as .NET does.
-            if (!pvInternal && rowIndex >= 0 && CurrentCell != null && CurrentCell.RowIndex != rowIndex && CurrentCell.RowIndex < Rows.Count)
-            {
-                DataGridViewCellCancelEventArgs lvArgs = new DataGridViewCellCancelEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
-                OnRowValidating(lvArgs);
-                if (lvArgs.Cancel)
-                    return false;
-            }
+            if (!pvInternal && rowIndex >= 0 && CurrentCell != null && CurrentCell.RowIndex != rowIndex && CurrentCell.RowIndex < Rows.Count && !ValidateCurrentRow())
+                return false;
             if (rowIndex >= 0 && rowIndex == NewRowIndex && !pvInternal && (throughMouseClick || rowIndex > 0))
                 AddTableRow();
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
@@ -355,8 +366,7 @@ namespace VellaNo.Presentation.Windows.Controls
             if (lvName.Length > 0 && (lvName == DiscountRateColumnName || lvName == DiscountAmountColumnName) && Columns.Contains("Quantity") && Columns.Contains("Rate"))
             {
                 CalculateDiscountAmount(e.ColumnIndex, e.RowIndex);
-                this[AmountColumnName, e.RowIndex].Value = CalculateItemAmount(ToDecimal(this["Quantity", e.RowIndex].Value), ToDecimal(this["Rate", e.RowIndex].Value),
-                    Columns.Contains("RatePerQuantity") ? ToDecimal(this["RatePerQuantity", e.RowIndex].Value) : 1, ToDecimal(this[DiscountAmountColumnName, e.RowIndex].Value), GlobalRepository.FormMode.Add);
+                this[AmountColumnName, e.RowIndex].Value = RowAmount(e.RowIndex, ToDecimal(this[DiscountAmountColumnName, e.RowIndex].Value));
             }
             base.OnCellEndEdit(e);
         }
@@ -390,14 +400,11 @@ namespace VellaNo.Presentation.Windows.Controls
         {
             if (CurrentCell != null)
             {
-                DataGridViewCellCancelEventArgs lvArgs = new DataGridViewCellCancelEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
-                if (!EndEdit(DataGridViewDataErrorContexts.LeaveControl))
-                    lvArgs.Cancel = true;
-                else
-                    OnRowValidating(lvArgs);
-                e.Cancel = lvArgs.Cancel;
-                if (e.Cancel)
+                if (!EndEdit(DataGridViewDataErrorContexts.LeaveControl) || !ValidateCurrentRow())
+                {
+                    e.Cancel = true;
                     return;
+                }
                 if (DataSource != null)
                     BindingContext[DataSource, DataMember].EndCurrentEdit();
             }

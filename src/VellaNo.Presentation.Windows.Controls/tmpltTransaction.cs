@@ -39,6 +39,8 @@ namespace VellaNo.Presentation.Windows.Controls
         bool pvLoading;
         /// <summary>The options (radio buttons) of the screen as it opened; a new entry starts from them.</summary>
         readonly Dictionary<RadioButton, bool> pvOptionDefaults = new Dictionary<RadioButton, bool>();
+        /// <summary>The stock issue whose issued amount is the document's gross amount (SetGrossAmountInTax); null when none.</summary>
+        CMStockDetails oGrossStockIssue;
         #endregion Private Data Members
 
         #region Constructors
@@ -299,16 +301,18 @@ namespace VellaNo.Presentation.Windows.Controls
         {
             if (FinanceEffect == null)
                 return;
-            CMStockDetails lvStock = StockDetails(this);
-            if (lvStock != null && CurrentMode != GlobalRepository.FormMode.View && ttTaxStructure.GrossAmount != lvStock.IssuedAmount)
+            if (oGrossStockIssue != null && CurrentMode != GlobalRepository.FormMode.View && ttTaxStructure.GrossAmount != oGrossStockIssue.IssuedAmount)
             {
-                ttTaxStructure.GrossAmount = lvStock.IssuedAmount;
+                ttTaxStructure.GrossAmount = oGrossStockIssue.IssuedAmount;
                 return;
             }
-            bool lvSaved = CurrentMode == GlobalRepository.FormMode.View && FinanceEffect.Rows.Count > 0;
-            if (!lvSaved)
-                FinanceEffect.Clear();
-            foreach (DataRow lvdrSetup in lvSaved ? Enumerable.Empty<DataRow>() : pvdtFinanceSetup.AsEnumerable())
+            if (CurrentMode == GlobalRepository.FormMode.View && FinanceEffect.Rows.Count > 0)
+            {
+                ShowFinanceTotals();
+                return;
+            }
+            FinanceEffect.Clear();
+            foreach (DataRow lvdrSetup in pvdtFinanceSetup.Rows)
             {
                 string lvAmountOn = lvdrSetup["AmountOn"].ToString();
                 if (lvAmountOn == "Tax")
@@ -327,8 +331,7 @@ namespace VellaNo.Presentation.Windows.Controls
                 }
                 AddFinanceRow(lvdrSetup, lvAccountMasterId, lvAccountName, lvAmountOn == "NetAmount" ? ttTaxStructure.NetAmount : ttTaxStructure.GrossAmount);
             }
-            lblFinanceTotals.Text = "Debit: " + FinanceTotal(GlobalRepository.CreditorDebit.Debit).ToString("0.00") +
-                "    Credit: " + FinanceTotal(GlobalRepository.CreditorDebit.Credit).ToString("0.00");
+            ShowFinanceTotals();
         }
 
         /// <summary>
@@ -365,18 +368,10 @@ namespace VellaNo.Presentation.Windows.Controls
             return richTextBox.TextLength == 0 ? null : richTextBox.Rtf;
         }
 
-        /// <summary>
-        /// The stock issue below the control whose issued amount is the document's gross amount (SetGrossAmountInTax); null when none.
-        /// </summary>
-        private static CMStockDetails StockDetails(Control parent)
+        private void ShowFinanceTotals()
         {
-            foreach (Control lvControl in parent.Controls)
-            {
-                CMStockDetails lvStock = lvControl as CMStockDetails ?? StockDetails(lvControl);
-                if (lvStock != null && lvStock.SetGrossAmountInTax)
-                    return lvStock;
-            }
-            return null;
+            lblFinanceTotals.Text = "Debit: " + FinanceTotal(GlobalRepository.CreditorDebit.Debit).ToString("0.00") +
+                "    Credit: " + FinanceTotal(GlobalRepository.CreditorDebit.Credit).ToString("0.00");
         }
 
         private decimal FinanceTotal(GlobalRepository.CreditorDebit creditDebit)
@@ -462,12 +457,11 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         private void ClearScreen()
         {
+            pvLoading = true;
             ClearGrids(this);
             foreach (DataRow lvdrField in UserDefinedFields.Rows)
                 lvdrField["Value"] = DBNull.Value;
-            pvLoading = true;
-            txtTransactionType.Text = txtBaseTransporterName.Text = rchtxtTerms1.Text = rchtxtTerms2.Text = string.Empty;
-            txtTransactionType.Tag = txtBaseTransporterName.Tag = null;
+            rchtxtTerms1.Text = rchtxtTerms2.Text = string.Empty;
             pvLoading = false;
             ttTaxStructure.SetTransactionType(null, 0, string.Empty);
             ttTaxStructure.GrossAmount = 0;
@@ -511,12 +505,17 @@ namespace VellaNo.Presentation.Windows.Controls
             }
         }
 
+        /// <summary>
+        /// Remembers the screen's options as it opens and the stock issue that gives the gross amount.
+        /// </summary>
         private void RememberOptions(Control parent)
         {
             foreach (Control lvControl in parent.Controls)
             {
                 if (lvControl is RadioButton)
                     pvOptionDefaults[(RadioButton)lvControl] = ((RadioButton)lvControl).Checked;
+                if (lvControl is CMStockDetails && ((CMStockDetails)lvControl).SetGrossAmountInTax)
+                    oGrossStockIssue = (CMStockDetails)lvControl;
                 RememberOptions(lvControl);
             }
         }

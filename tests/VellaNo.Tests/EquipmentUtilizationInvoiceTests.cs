@@ -88,7 +88,7 @@ namespace VellaNo.Tests
             return DataAccess.GetDataTable(sql, values);
         }
 
-        /// <summary>Saves a new invoice of Apex for rows 542 (270 minutes, 10% discount) and 543 (75 minutes, 100 discount) at 500 an hour, GST 18%.</summary>
+        /// <summary>Saves a new invoice of Apex for rows 542 (270 minutes, 10% discount) and 543 (75 minutes, 100 discount typed last) at 500 an hour, GST 18%.</summary>
         static decimal SaveApexInvoice(Form form)
         {
             Pick(form, "txtPartyName", "Apex Constructions");
@@ -101,7 +101,6 @@ namespace VellaNo.Tests
             Edit(form, 543, "Rate", 500);
             Edit(form, 543, "RatePer", "Hours");
             Edit(form, 543, "DiscountAmount", 100);
-            Edit(form, 543, "Rate", 500);
             Pick(form, "txtTransactionType", "GST 18%");
             FormDriver.Messages.Clear();
             FormDriver.Click(form, "btnSave");
@@ -127,6 +126,7 @@ namespace VellaNo.Tests
                     .AsEnumerable().Select(o => o[0] + " " + o[1] + " " + o[2]));
                 Assert.Equal("Kiran", Query("SELECT UDF_Operator_354 FROM EquipmentUtilizationInvoiceDetailsUDF U INNER JOIN EquipmentUtilizationInvoiceDetails D ON D.EquipmentUtilizationInvoiceDetailsId = U.EquipmentUtilizationInvoiceDetailsId WHERE D.EquipmentUtilizationDetailsId = 543").Rows[0][0]);
                 Assert.Equal(3717m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0 AND AccountMasterId = 11 AND CreditDebit = 'Credit'", lvId));
+                Assert.Equal(3150m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoiceFinanceDetails WHERE EquipmentUtilizationInvoiceId = @p0 AND AccountMasterId = 501 AND CreditDebit = 'Debit'", lvId));
                 Assert.Equal(3717m, DataAccess.ExecuteScalar("SELECT Amount FROM EquipmentUtilizationInvoicePaymentTerm WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
                 Assert.Equal(0, BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet(221, DateTime.Today, "", 11, 102).Rows.Count);
 

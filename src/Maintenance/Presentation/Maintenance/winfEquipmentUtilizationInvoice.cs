@@ -878,6 +878,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     case "DISCOUNTRATE":
                     case "DISCOUNTAMOUNT":
                         dgvUtilizationDetails.DataGridView["ItemAmount", e.RowIndex].Value = dgvUtilizationDetails.DataGridView["Amount", e.RowIndex].Value;
+                        CalculateFinanceAmount();
                         break;
                 }
             }

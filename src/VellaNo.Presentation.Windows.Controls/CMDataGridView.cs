@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
@@ -369,6 +370,17 @@ namespace VellaNo.Presentation.Windows.Controls
                 this[AmountColumnName, e.RowIndex].Value = RowAmount(e.RowIndex, ToDecimal(this[DiscountAmountColumnName, e.RowIndex].Value));
             }
             base.OnCellEndEdit(e);
+        }
+
+        /// <summary>
+        /// Hands the handlers the cell's edited text as the formatted value, as .NET's grid does; Mono's hands them the value
+        /// parsed from it (DBNull for an emptied date), which the screens' checks of the text then take for a date.
+        /// </summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            if (CurrentCell != null)
+                typeof(DataGridViewCellValidatingEventArgs).GetField("formattedValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(e, CurrentCell.EditedFormattedValue);
+            base.OnCellValidating(e);
         }
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)

@@ -389,8 +389,10 @@ namespace VellaNo.Tests
                 Assert.False(Edit(lvIndents, lvRow, "StartDateTime", pvToday.AddHours(8)));
                 Assert.True(Edit(lvIndents, lvRow, "Selection", true));
                 string lvBlankStart = ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "Start DateTime");
+                FormDriver.Messages.Clear();
                 Assert.False(Edit(lvIndents, lvRow, "StartDateTime", string.Empty));
                 Assert.Equal(lvBlankStart, Help(lvIndents));
+                Assert.Empty(FormDriver.Messages);
                 Assert.True(Edit(lvIndents, lvRow, "RecoveryStatusCaption", "InProcess"));
                 FormDriver.Run(() => ((CMDataGridViewDescriptive)lvIndents.Parent.Parent).HelpText = string.Empty);
                 Assert.Equal(0, Save(lvForm));
@@ -411,6 +413,7 @@ namespace VellaNo.Tests
                 Assert.True(Edit(lvIndents, lvRow, "RecoveryStatusCaption", "InProcess"));
                 CMDataGridView lvCare = Grid(lvForm, "dgvEquipmentCareDetails"), lvEquipment = Grid(lvForm, "dgvEquipmentDetails");
                 ShowTab(lvForm, "tabpgEquipmentCareDetails");
+                FormDriver.Run(() => FormDriver.Find<RadioButton>(lvForm, "rbtnTillTodayDue").Checked = true);
                 FormDriver.Click(lvForm, "btnGetDataEquipmentCareDetails");
                 Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "LD-01"));
                 Assert.True(Edit(lvCare, 0, "Selection", true));
@@ -418,6 +421,9 @@ namespace VellaNo.Tests
                 Assert.Equal(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "While ParameterMode is 'A' then Reading"), Help(lvCare));
                 Assert.True(Edit(lvCare, 0, "ActionTaken", 5m));
                 Assert.True(Edit(lvCare, 0, "StartDateTime", pvToday.AddHours(7)));
+                Assert.Equal(0, Save(lvForm));
+                Assert.Equal(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "End DateTime"), Help(lvCare));
+                Assert.Equal(new[] { "724", "726" }, FormDriver.Run(() => lvCare.Rows.Cast<DataGridViewRow>().Select(o => Convert.ToString(o.Cells["EquipmentCareId"].Value)).ToArray()));
                 Assert.True(Edit(lvCare, 0, "EndDateTime", pvToday.AddHours(8)));
                 Assert.Equal(0, Save(lvForm));
                 Assert.Contains(FormDriver.Messages, o => o.Contains("EP2 Grease"));

@@ -237,9 +237,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         }
                         pvdtEquipmentCareDetails.DefaultView.RowFilter = "UniqueId = " + drw["UniqueId"].ToString();
                         blnCommon = ValidateCell(dgvEquipmentCareDetails, TempCnt, "StartDateTime", drw["StartDateTime"].ToString(), true);
-                        if (!blnCommon) return false;
+                        if (!blnCommon) { pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter; return false; }
                         blnCommon = ValidateCell(dgvEquipmentCareDetails, TempCnt, "EndDateTime", drw["EndDateTime"].ToString(), true);
-                        if (!blnCommon) return false;
+                        if (!blnCommon) { pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter; return false; }
                     }
                     pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter;
                 }

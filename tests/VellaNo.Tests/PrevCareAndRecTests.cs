@@ -93,6 +93,12 @@ namespace VellaNo.Tests
             return FormDriver.Run(() => ((CMDataGridViewDescriptive)grid.Parent.Parent).HelpText);
         }
 
+        /// <summary>The cares that the care grid shows, by EquipmentCareId.</summary>
+        static string[] Cares(CMDataGridView grid)
+        {
+            return FormDriver.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(o => Convert.ToString(o.Cells["EquipmentCareId"].Value)).ToArray());
+        }
+
         static object Cell(CMDataGridView grid, int row, string column)
         {
             return FormDriver.Run(() => grid[column, row].Value);
@@ -153,11 +159,10 @@ namespace VellaNo.Tests
                 ShowTab(lvForm, "tabpgEquipmentCareDetails");
                 FormDriver.Click(lvForm, "btnGetDataEquipmentCareDetails");
                 Func<string[]> lvEquipmentCodes = () => FormDriver.Run(() => lvEquipment.Rows.Cast<DataGridViewRow>().Select(o => Convert.ToString(o.Cells["EquipmentCode"].Value)).ToArray());
-                Func<string[]> lvCares = () => FormDriver.Run(() => lvCare.Rows.Cast<DataGridViewRow>().Select(o => Convert.ToString(o.Cells["EquipmentCareId"].Value)).ToArray());
                 Assert.Contains("LD-01", lvEquipmentCodes());
                 Assert.DoesNotContain("DG-01", lvEquipmentCodes());
                 Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "LD-01"));
-                Assert.Equal(new[] { "724" }, lvCares());
+                Assert.Equal(new[] { "724" }, Cares(lvCare));
                 FormDriver.Run(() => FormDriver.Find<RadioButton>(lvForm, "rbtnTillTodayDue").Checked = true);
                 Assert.Contains("DG-01", lvEquipmentCodes());
                 Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "LD-01"));
@@ -168,7 +173,7 @@ namespace VellaNo.Tests
                 Assert.True(Edit(lvCare, lvRow, "EndDateTime", pvToday.AddHours(11)));
 
                 Enter(lvEquipment, Row(lvEquipment, "EquipmentCode", "DG-01"));
-                Assert.Equal(new[] { "722" }, lvCares());
+                Assert.Equal(new[] { "722" }, Cares(lvCare));
                 Assert.True(Edit(lvCare, 0, "Selection", true));
                 Assert.True(Edit(lvCare, 0, "ActionTaken", 50m));
                 Assert.Equal(5450m, Convert.ToDecimal(Cell(lvCare, 0, "CurrentReading")));
@@ -423,7 +428,7 @@ namespace VellaNo.Tests
                 Assert.True(Edit(lvCare, 0, "StartDateTime", pvToday.AddHours(7)));
                 Assert.Equal(0, Save(lvForm));
                 Assert.Equal(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "End DateTime"), Help(lvCare));
-                Assert.Equal(new[] { "724", "726" }, FormDriver.Run(() => lvCare.Rows.Cast<DataGridViewRow>().Select(o => Convert.ToString(o.Cells["EquipmentCareId"].Value)).ToArray()));
+                Assert.Equal(new[] { "724", "726" }, Cares(lvCare));
                 Assert.True(Edit(lvCare, 0, "EndDateTime", pvToday.AddHours(8)));
                 Assert.Equal(0, Save(lvForm));
                 Assert.Contains(FormDriver.Messages, o => o.Contains("EP2 Grease"));

@@ -112,12 +112,14 @@ CREATE TABLE ItemBatchStock (
 ALTER TABLE EquipmentMaster ADD COLUMN IF NOT EXISTS LoginDetailsTransactionId numeric(18,0) NOT NULL DEFAULT 0;
 
 -- Seed rows (fixed ids 701-799), dated from today: cares due today (721, 724), overdue (722, 726), later (723);
+-- indent 705 broke last month on a day above 12 (dated from the 1st of this month);
 -- entries 1 to 3 saved with lines on every tab, entry 2 taking a later reading of entry 1's equipment
 INSERT INTO BreakDownIndent (BreakDownIndentId, DocumentNo, DocumentDate, BranchGodownMasterId, EquipmentMasterId, BreakDownDateTime, Problem) VALUES
     (701, 1, current_date - 2, 1, 221, current_date - 2 + time '09:30', 'Hydraulic hose burst'),
     (702, 2, current_date - 1, 1, 223, current_date - 1 + time '14:00', 'Engine does not start'),
     (703, 3, current_date - 4, 1, 225, current_date - 4 + time '08:15', 'Track chain slack'),
-    (704, 4, current_date - 3, 1, 226, current_date - 3 + time '11:00', 'Slewing motor noise');
+    (704, 4, current_date - 3, 1, 226, current_date - 3 + time '11:00', 'Slewing motor noise'),
+    (705, 5, date_trunc('month', current_date)::date - 10, 1, 222, date_trunc('month', current_date)::date - 10 + time '14:00', 'Boom hoist brake slipping');
 
 INSERT INTO EquipmentParameter (EquipmentParameterId, EquipmentMasterId, ParameterName, EquipmentParameterMode, ServicePeriodInDays, Hour, Minute, LastReading, LastReadingDate) VALUES
     (711, 221, 'Engine Hours', 'A', 10, 0, 0, 1200, current_date - 10),

@@ -3,6 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 
 using VellaNo.Global;
@@ -30,6 +32,16 @@ namespace VellaNo.Presentation.Windows
             { "EquipmentTransfer", (mode, transactionCode, formId) => new winfEquipmentTransfer(mode, transactionCode, formId) },
         };
         #endregion Private Data Members
+
+        #region Constructors
+        /// <summary>
+        /// Sets, before Main or CreateForm runs, the culture that the screens read and show dates in: en-IN, day first.
+        /// </summary>
+        static Program()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-IN");
+        }
+        #endregion Constructors
 
         #region Public Methods
         /// <summary>

@@ -13,7 +13,7 @@ namespace VellaNo.Tests
 {
     /// <summary>
     /// The preventive care and recovery screen, driven as a user would, against the seed rows of db/prev_care_and_rec.sql:
-    /// indents 701-704, cares 721 (EX-01, due today), 722 (DG-01, overdue), 724 (LD-01, due today), 726 (LD-01, overdue), parameter 714 (CR-01),
+    /// indents 701-704 and 705 (broke last month on a day above 12), cares 721 (EX-01, due today), 722 (DG-01, overdue), 724 (LD-01, due today), 726 (LD-01, overdue), parameter 714 (CR-01),
     /// entries 1 (every tab, equipment EX-02), 2 (a later reading of EX-02) and 3 (indent 704).
     /// </summary>
     public class PrevCareAndRecTests
@@ -413,6 +413,15 @@ namespace VellaNo.Tests
                 Assert.True(Edit(lvIndents, lvLastAction, "Selection", true));
                 Assert.False(Edit(lvIndents, lvLastAction, "StartDateTime", pvToday.AddDays(-3).AddHours(15)));
                 Assert.True(Edit(lvIndents, lvLastAction, "Selection", false));
+                int lvLastMonth = Row(lvIndents, "BreakDownIndentId", 705);
+                DateTime lvBreakDown = pvToday.AddDays(1 - pvToday.Day).AddDays(-10).AddHours(14);
+                Assert.True(Edit(lvIndents, lvLastMonth, "Selection", true));
+                FormDriver.Messages.Clear();
+                Assert.False(Edit(lvIndents, lvLastMonth, "StartDateTime", lvBreakDown.AddHours(-6)));
+                Assert.Equal(ResourceAccessor.GetString("MaxEqualsValidation").Replace("<P1>", "Start Date Time").Replace("<P2>", "Break Down Date Time"), Help(lvIndents));
+                Assert.True(Edit(lvIndents, lvLastMonth, "StartDateTime", lvBreakDown.AddHours(1)));
+                Assert.Empty(FormDriver.Messages);
+                Assert.True(Edit(lvIndents, lvLastMonth, "Selection", false));
                 Assert.Equal(0, Save(lvForm));
 
                 Assert.True(Edit(lvIndents, lvRow, "RecoveryStatusCaption", "InProcess"));

@@ -160,7 +160,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 srStockIssue.DetailGrid.DataGridView.ReadOnly = !enable;
                 srStockIssue.BatchSelectedGrid.DataGridView.ReadOnly = !enable;
                 srStockIssue.DetailGrid.DataGridView.AllowUserToAddRows = enable;
-                srStockIssue.DetailGrid.DataGridView.AllowUserToDeleteRows = !enable;
+                srStockIssue.DetailGrid.DataGridView.AllowUserToDeleteRows = enable;
 
 
                 txtServiceEngineer.Enabled = enable;
@@ -204,7 +204,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                ttTaxStructure.GrossAmount = Math.Round((from issueItem in srStockIssue.ItemDetail.AsEnumerable()
+                ttTaxStructure.GrossAmount = Math.Round((from issueItem in srStockIssue.ItemDetail.Select()
                                                          where issueItem.Field<decimal>("UniqueIssueDetailsId") > decimal.Zero && issueItem.Field<decimal>("Quantity") > decimal.Zero || issueItem.Field<decimal>("ItemMasterId") > decimal.Zero && issueItem.Field<decimal>("Quantity") > decimal.Zero && (srStockIssue.BatchDetails.Select("ReferenceUniqueId = " + issueItem["UniqueId"] + " AND Quantity > 0").Length > 0 || issueItem.Field<int>("StockMaintain") == System.Convert.ToInt16(GlobalRepository.StockMaintain.NONE))
                                                          select issueItem.Field<decimal>("ItemAmount")).Sum(), 2, MidpointRounding.AwayFromZero);
             }

@@ -190,7 +190,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             try
             {
                 this.srStockIssue.DetailGrid.DataGridView.BindingContext[this.srStockIssue.DetailGrid.DataGridView.DataSource].EndCurrentEdit();
-                foreach (DataRow dr in this.srStockIssue.ItemDetail.Rows)
+                foreach (DataRow dr in this.srStockIssue.ItemDetail.Select())
                 {
                     Decimal lvdcReferenceQuantity = this.srStockIssue.BatchDetails.AsEnumerable().Where<DataRow>(o => o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"])).Sum(o => o.Field<Decimal>("Quantity") * o.Field<Decimal>("Purity") / 100);
                     if (!Convert.IsDBNull(lvdcReferenceQuantity) && Convert.ToDecimal(dr["Quantity"]) != lvdcReferenceQuantity && Math.Abs(lvdcReferenceQuantity - Convert.ToDecimal(dr["Quantity"])) > Decimal.Parse("0.001"))
@@ -379,10 +379,10 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         break;
                     case ("GODOWNNAME"):
                         if (this.CurrentMode != GlobalRepository.FormMode.Retrieve)
-                            if (Convert.ToInt16(this.srStockIssue.DetailGrid.DataGridView["StockMaintain", e.RowIndex].Value) == Convert.ToInt16(GlobalRepository.StockMaintain.Batch))
-                                this.srStockIssue.DetailGrid.DataGridView["StockMaintain", e.RowIndex].ReadOnly = false;
+                            if (Convert.ToInt16(this.srStockIssue.DetailGrid.DataGridView["StockMaintain", this.srStockIssue.DetailGrid.DataGridView.CurrentRow.Index].Value) == Convert.ToInt16(GlobalRepository.StockMaintain.Batch))
+                                this.srStockIssue.DetailGrid.DataGridView["StockMaintain", this.srStockIssue.DetailGrid.DataGridView.CurrentRow.Index].ReadOnly = false;
                             else
-                                this.srStockIssue.DetailGrid.DataGridView["StockMaintain", e.RowIndex].ReadOnly = true;
+                                this.srStockIssue.DetailGrid.DataGridView["StockMaintain", this.srStockIssue.DetailGrid.DataGridView.CurrentRow.Index].ReadOnly = true;
                         break;
                 }
             }

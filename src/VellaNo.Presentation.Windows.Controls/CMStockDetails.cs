@@ -55,7 +55,7 @@ namespace VellaNo.Presentation.Windows.Controls
         {
             get
             {
-                return pvdtItemDetail == null || pvdtBatchDetails == null ? 0 : Math.Round(pvdtItemDetail.AsEnumerable()
+                return pvdtItemDetail == null || pvdtBatchDetails == null ? 0 : Math.Round(pvdtItemDetail.Select()
                     .Where(o => pvdtBatchDetails.Select("ReferenceUniqueId = " + o["UniqueId"] + " AND Quantity > 0").Length > 0).Sum(o => o.Field<decimal>("ItemAmount")), 2, MidpointRounding.AwayFromZero);
             }
         }

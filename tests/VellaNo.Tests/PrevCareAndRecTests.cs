@@ -288,6 +288,17 @@ namespace VellaNo.Tests
                 Assert.Equal(4m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM PrevCareAndRecStockIssueBatchDetails B JOIN PrevCareAndRec P ON P.PrevCareAndRecId = B.PrevCareAndRecId WHERE P.DocumentNo = @p0", lvDocumentNo)));
                 Assert.Equal(30m, Convert.ToDecimal(Scalar("SELECT Quantity FROM ItemBatchStock WHERE ItemBatchStockId = 741")));
                 Assert.Equal(58m, Convert.ToDecimal(Scalar("SELECT Quantity FROM ItemBatchStock WHERE ItemBatchStockId = 742")));
+
+                FormDriver.Click(lvForm, "btnRetrieve");
+                Assert.True(FormDriver.Click(lvForm, "btnEdit"));
+                ShowTab(lvForm, "tabpgEquipmentCareDetails");
+                Enter(lvCare, 0);
+                ShowTab(lvForm, "tabpgStockIssue");
+                FormDriver.DeleteRow(lvItems, Row(lvItems, "ItemCode", "GR-EP2"));
+                Assert.Equal(lvDocumentNo, Save(lvForm));
+                Assert.DoesNotContain(FormDriver.Messages, o => !o.Contains(lvDocumentNo.ToString()));
+                Assert.Equal(3110m, Convert.ToDecimal(Scalar("SELECT GrossAmount FROM PrevCareAndRec WHERE DocumentNo = @p0", lvDocumentNo)));
+                Assert.Equal(23m, Convert.ToDecimal(Scalar("SELECT Quantity FROM ItemBatchStock WHERE ItemBatchStockId = 743")));
             }
             finally
             {
@@ -439,6 +450,15 @@ namespace VellaNo.Tests
                 Assert.Equal(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "End DateTime"), Help(lvCare));
                 Assert.Equal(new[] { "724", "726" }, Cares(lvCare));
                 Assert.True(Edit(lvCare, 0, "EndDateTime", pvToday.AddHours(8)));
+                Assert.True(Edit(lvCare, 1, "Selection", true));
+                Assert.True(Edit(lvCare, 1, "ActionTaken", 5m));
+                Assert.True(Edit(lvCare, 1, "StartDateTime", pvToday.AddDays(-25).AddHours(7)));
+                Assert.True(Edit(lvCare, 1, "EndDateTime", pvToday.AddDays(-25).AddHours(8)));
+                Assert.Equal(0, Save(lvForm));
+                Assert.StartsWith("Start Date Time should be greater then or equal to Equipment Start Using From Date", Help(lvCare));
+                Assert.Empty(FormDriver.Messages);
+                Assert.Equal(new[] { "724", "726" }, Cares(lvCare));
+                Assert.True(Edit(lvCare, 1, "Selection", false));
                 Assert.Equal(0, Save(lvForm));
                 Assert.Contains(FormDriver.Messages, o => o.Contains("EP2 Grease"));
                 Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(1) FROM PrevCareAndRecDetails WHERE (TableName = 'BreakdownIndent' AND ReferenceId = 702) OR (TableName = 'EquipmentCare' AND ReferenceId = 724)")));

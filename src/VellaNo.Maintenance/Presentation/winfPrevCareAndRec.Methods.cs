@@ -232,6 +232,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                             if (Convert.ToDateTime(UsingDate) < Convert.ToDateTime(CareDate))
                             {
                                 dgvEquipmentCareDetails.DataGridView.SetError(ResourceAccessor.GetString("Information").Replace("<P1>", "Start Date Time should be greater then or equal to Equipment Start Using From Date " + Convert.ToDateTime(CareDate).ToString("dd MMM yyy")));
+                                pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter;
                                 return false;
                             }
                         }
@@ -247,7 +248,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 //Batch-wise Validation
                 if (srStockIssue.ItemDetail.Rows.Count > 0)
                 {
-                    foreach (DataRow dr in srStockIssue.ItemDetail.Rows)
+                    foreach (DataRow dr in srStockIssue.ItemDetail.Select())
                     {
                         if (!string.IsNullOrEmpty(dr["Quantity"].ToString()) && Convert.ToDecimal(dr["ItemMasterId"]) > 0 && Convert.ToDecimal(dr["Quantity"]) > 0)
                         {
@@ -317,7 +318,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     EnumerableRowCollection<DataRow> varColObjBreakDownIndentDetails = pvdtBreakDownIndentDetails.AsEnumerable().Where(o => o.Field<bool>("Selection"));
                     EnumerableRowCollection<DataRow> varColEquipmentCareDetails = pvdtEquipmentCareDetails.AsEnumerable().Where(o => o.Field<bool>("Selection"));
                     EnumerableRowCollection<DataRow> varColEquipmentOrParameter = pvdtEquipmentOrParameter.AsEnumerable().Where(o => o.Field<bool>("Selection"));
-                    EnumerableRowCollection<DataRow> varColIssueDetails = srStockIssue.ItemDetail.AsEnumerable().Where(i => i.Field<decimal>("ItemMasterId") > 0 && i.Field<decimal>("Quantity") > 0 && srStockIssue.BatchDetails.AsEnumerable().Where(b => b.Field<int>("ReferenceUniqueId") == i.Field<int>("UniqueId")).Count() > 0);
+                    EnumerableRowCollection<DataRow> varColIssueDetails = srStockIssue.ItemDetail.AsEnumerable().Where(i => i.RowState != DataRowState.Deleted).Where(i => i.Field<decimal>("ItemMasterId") > 0 && i.Field<decimal>("Quantity") > 0 && srStockIssue.BatchDetails.AsEnumerable().Where(b => b.Field<int>("ReferenceUniqueId") == i.Field<int>("UniqueId")).Count() > 0);
 
                     bool DocumentNoExistsOrNot = BLLPrevCareAndRec.InsertOrUpdate(oPrevCareAndRec, varColObjBreakDownIndentDetails.AsDataView().ToTable(), varColEquipmentCareDetails.AsDataView().ToTable(), varColEquipmentOrParameter.AsDataView().ToTable(), varColIssueDetails.AsDataView().ToTable(), srStockIssue.BatchDetails,
                                                                                     FinanceEffect, CostCenterWiseFinance, Mode.Save, this.CurrentMode, !DeletedNumber, TransactionProperties,
@@ -344,7 +345,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     EnumerableRowCollection<DataRow> varColObjServiceStoresCategory = pvdtBreakDownIndentDetails.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
                     EnumerableRowCollection<DataRow> varColCentreWiseTransactions = pvdtEquipmentCareDetails.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
                     EnumerableRowCollection<DataRow> varColEquipmentOrParameter = pvdtEquipmentOrParameter.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
-                    EnumerableRowCollection<DataRow> varColItemDetails = srStockIssue.ItemDetail.AsEnumerable().Where(i => i.Field<decimal>("UniqueIssueDetailsId") > 0 || (i.Field<decimal>("ItemMasterId") > 0 && i.Field<decimal>("Quantity") > 0 && srStockIssue.BatchDetails.AsEnumerable().Where(b => b.Field<int>("ReferenceUniqueId") == i.Field<int>("UniqueId")).Count() > 0));
+                    EnumerableRowCollection<DataRow> varColItemDetails = srStockIssue.ItemDetail.AsEnumerable().Where(i => i.RowState != DataRowState.Deleted).Where(i => i.Field<decimal>("UniqueIssueDetailsId") > 0 || (i.Field<decimal>("ItemMasterId") > 0 && i.Field<decimal>("Quantity") > 0 && srStockIssue.BatchDetails.AsEnumerable().Where(b => b.Field<int>("ReferenceUniqueId") == i.Field<int>("UniqueId")).Count() > 0));
 
                     BLLPrevCareAndRec.InsertOrUpdate(oPrevCareAndRec, varColObjServiceStoresCategory.AsDataView().ToTable(), varColCentreWiseTransactions.AsDataView().ToTable(), varColEquipmentOrParameter.AsDataView().ToTable(), varColItemDetails.AsDataView().ToTable(), srStockIssue.BatchDetails,
                                         FinanceEffect, CostCenterWiseFinance, oPrevCareAndRecTraceInformation, pvdsPrevCareAndRecTraceInformation,

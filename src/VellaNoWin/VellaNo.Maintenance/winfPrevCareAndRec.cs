@@ -302,7 +302,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 {
                     case "SELECTION":
 
-                        if (Convert.ToBoolean(this.dgvEquipmentCareDetails.DataGridView["Selection", e.RowIndex].Value) && Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["PrevCareAndRecDetailsId", e.RowIndex].Value) == 0 && this.srStockIssue.ItemDetail.AsEnumerable().Where(o => o.Field<string>("IssueAgainst") == "EquipmentCare" && o.Field<decimal>("ReferenceUniqueId") == Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["UniqueId", e.RowIndex].Value)).Count() == 0)
+                        if (Convert.ToBoolean(this.dgvEquipmentCareDetails.DataGridView["Selection", e.RowIndex].Value) && Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["PrevCareAndRecDetailsId", e.RowIndex].Value) == 0 && this.srStockIssue.ItemDetail.Select().Where(o => o.Field<string>("IssueAgainst") == "EquipmentCare" && o.Field<decimal>("ReferenceUniqueId") == Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["UniqueId", e.RowIndex].Value)).Count() == 0)
                         {
                             DataTable pvdtEquipmentMasterCareItemDetails = BLLPrevCareAndRec.EquipmentMasterCareItemDetailsPendingGet(0, Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["EquipmentCareId", e.RowIndex].Value), Convert.ToInt32(this.dgvEquipmentCareDetails.DataGridView["UniqueId", e.RowIndex].Value));
                             this.srStockIssue.ItemDetail.Load(pvdtEquipmentMasterCareItemDetails.CreateDataReader());
@@ -316,7 +316,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     case "ACTIONTAKEN":
                     case "CURRENTREADING":
 
-                        if (Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["PrevCareAndRecDetailsId", e.RowIndex].Value) == 0 && this.srStockIssue.ItemDetail.AsEnumerable().Where(o => o.Field<string>("IssueAgainst") == "EquipmentCare" && o.Field<decimal>("ReferenceUniqueId") == Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["UniqueId", e.RowIndex].Value)).Count() == 0)
+                        if (Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["PrevCareAndRecDetailsId", e.RowIndex].Value) == 0 && this.srStockIssue.ItemDetail.Select().Where(o => o.Field<string>("IssueAgainst") == "EquipmentCare" && o.Field<decimal>("ReferenceUniqueId") == Convert.ToDecimal(this.dgvEquipmentCareDetails.DataGridView["UniqueId", e.RowIndex].Value)).Count() == 0)
                         {
                             DataRow pvdrItemDetails = this.srStockIssue.ItemDetail.NewRow();
 

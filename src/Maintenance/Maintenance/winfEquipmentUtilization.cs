@@ -122,14 +122,14 @@ namespace VellaNo.Presentation.Windows.Maintenance
                             bool flag = ValidateCell(dgvEquipmentUtilization, dgvRowIndex, "StartDateTime", dgvEquipmentUtilization.DataGridView["StartDateTime", dgvRowIndex].Value.ToString());
                             if (flag)
                                 flag = ValidateCell(dgvEquipmentUtilization, dgvRowIndex, "EndDateTime", dgvEquipmentUtilization.DataGridView["EndDateTime", dgvRowIndex].Value.ToString());
-                            return flag;
+                            if (!flag) return false;
                         }
 
                     }
                 }
                 if (pvdtEquipmentUtilizationDetails.AsEnumerable().Where(o =>
                                                                        o.Field<decimal>("EquipmentMasterId") > 0 &&
-                                                                       (o.Field<decimal>("OutputQuantity") > 0 || !o.IsNull("StartDateTime") && !o.IsNull("EndDateTime"))
+                                                                       (o.Field<decimal?>("OutputQuantity") > 0 || !o.IsNull("StartDateTime") && !o.IsNull("EndDateTime"))
                                                                   ).Count() == 0)
                 {
                     dgvEquipmentUtilization.DataGridView.SetError(ResourceAccessor.GetString("NoDataSaveValidation"));
@@ -476,7 +476,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                             {
                                 if (string.IsNullOrEmpty(validateValue))
                                 {
-                                    if (Convert.ToDecimal(dgv.DataGridView["OutPutQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["EndDateTime", rowIndex].Value.ToString()))
+                                    if (Convert.IsDBNull(dgv.DataGridView["OutPutQuantity", rowIndex].Value) || Convert.ToDecimal(dgv.DataGridView["OutPutQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["EndDateTime", rowIndex].Value.ToString()))
                                     {
                                         dgv.DataGridView.SetError(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "Start DateTime"));
                                         isvalidate = false;
@@ -511,7 +511,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                             {
                                 if (string.IsNullOrEmpty(validateValue))
                                 {
-                                    if (Convert.ToDecimal(dgv.DataGridView["OutPutQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["StartDateTime", rowIndex].Value.ToString()))
+                                    if (Convert.IsDBNull(dgv.DataGridView["OutPutQuantity", rowIndex].Value) || Convert.ToDecimal(dgv.DataGridView["OutPutQuantity", rowIndex].Value) == 0 || !string.IsNullOrEmpty(dgv.DataGridView["StartDateTime", rowIndex].Value.ToString()))
                                     {
                                         dgv.DataGridView.SetError(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "End DateTime"));
                                         isvalidate = false;

@@ -147,6 +147,33 @@ namespace VellaNo.Tests
         }
     
         [Fact]
+        public void NewInvoiceIsSavedOnAFormWithoutFinanceEffect()
+        {
+            DataAccess.ExecuteNonQuery("UPDATE FinancialEffectFormWise SET FormId = 101 WHERE FinancialEffectFormWiseId = 91");
+            Form lvForm = null;
+            decimal lvId = 0;
+            try
+            {
+                lvForm = Open();
+                lvId = SaveApexInvoice(lvForm);
+                Assert.True(lvId > 551, string.Join(" | ", FormDriver.Messages));
+                Assert.Equal(3717m, DataAccess.ExecuteScalar("SELECT NetAmount FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
+                Assert.DoesNotContain(FormDriver.Messages, o => !o.EndsWith(" saved."));
+                FormDriver.Click(lvForm, "btnRetrieve");
+                Assert.Equal(3717m, FormDriver.Run(() => FormDriver.Find<CMTaxStructure>(lvForm, "ttTaxStructure").NetAmount));
+                Assert.DoesNotContain(FormDriver.Messages, o => !o.EndsWith(" saved."));
+            }
+            finally
+            {
+                DataAccess.ExecuteNonQuery("UPDATE FinancialEffectFormWise SET FormId = 102 WHERE FinancialEffectFormWiseId = 91");
+                if (lvForm != null)
+                    FormDriver.Close(lvForm);
+                if (lvId > 551)
+                    BLLEquipmentUtilizationInvoice.Delete(lvId);
+            }
+        }
+
+        [Fact]
         public void RetrieveShowsTheInvoiceAsSaved()
         {
             Form lvForm = FormDriver.Open("EquipmentUtilizationInvoice");

@@ -346,7 +346,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (CurrentMode == GlobalRepository.FormMode.Add)
                 {
                     Boolean isValid = true;
-                    Decimal drGrossAmount = (FinanceEffect.AsEnumerable().Where(x => x.Field<Decimal>("AccountMasterId") == TransactionProperties.PartyAccountMasterId
+                    Decimal drGrossAmount = FinanceEffect == null ? 0 : (FinanceEffect.AsEnumerable().Where(x => x.Field<Decimal>("AccountMasterId") == TransactionProperties.PartyAccountMasterId
                                                                              && x.Field<String>("CreditDebit") == GlobalRepository.CreditorDebit.Credit.ToString()).Select(x => x.Field<Decimal>("Amount"))).Sum();
                     isValid = TDSValidation(((Business.Entitites.AccountMaster)(txtPartyName.Tag)).AccountMasterId, TransactionProperties.CompanyMasterId, drGrossAmount, Convert.ToDateTime(dtpDocDate.Value), (Business.Entitites.TaxMaster)(this.txtTransactionType.Tag));
                     if (isValid == false)
@@ -458,7 +458,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 pvdtEquipmentUtilizationInvoiceUtilizationDetails.Load(ds.Tables["EquipmentUtilizationInvoiceUtilizationDetails"].CreateDataReader());
                 pvdsEquipmentUtilizationInvoiceTraceInformation.Tables.Add(pvdtEquipmentUtilizationInvoiceUtilizationDetails.Copy());
 
-                if (oEquipmentUtilizationInvoice.FinancialPostingOption != (Byte)GlobalRepository.FinancialPostingOption.Option1)
+                if (FinanceEffect != null && oEquipmentUtilizationInvoice.FinancialPostingOption != (Byte)GlobalRepository.FinancialPostingOption.Option1)
                 {
                     Hashtable htChildTableExpressions = GlobalRepository.GetExpressions(FinanceEffect.Columns);
                     FinanceEffect.Clear();

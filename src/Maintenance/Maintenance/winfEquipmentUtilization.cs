@@ -346,6 +346,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 Controls.winfOptions childForm = new Controls.winfOptions(null, this.FormId, this, 0, 0);
                 childForm.ShowDialog();
+                childForm.Dispose();
             }
             catch (Exception)
             {

@@ -25,6 +25,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 winfOptions wfrmOption = new winfOptions(null, FormId, this, 0, 0);
                 wfrmOption.ShowDialog();
+                wfrmOption.Dispose();
             }
             catch (Exception ex)
             {

@@ -138,6 +138,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 winfOptions frmOptions = new winfOptions(null, FormId, this);
                 frmOptions.ShowDialog();
+                frmOptions.Dispose();
             }
             catch (Exception ex)
             {

@@ -444,6 +444,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 winfOptions ofrmOptions = new winfOptions(null, this.FormId, this, 0, 0);
                 ofrmOptions.ShowDialog();
+                ofrmOptions.Dispose();
             }
             catch (Exception)
             {
@@ -757,8 +758,10 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     return false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                VellaNo.Presentation.Windows.Controls.ErrorHandler.LogError(ex, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name,
+                                                                                   true, this);
                 return false;
             }
         }

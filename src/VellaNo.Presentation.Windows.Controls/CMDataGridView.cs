@@ -87,7 +87,7 @@ namespace VellaNo.Presentation.Windows.Controls
         #region Methods
         /// <summary>
         /// Builds the table's typed columns and the grid's columns from the grid-columns rows of (formId, gridName),
-        /// binds the grid to the table and numbers serialColumn.
+        /// binds the grid to the table and numbers serialColumn; keeps the pending-row criteria, grid number and schema given.
         /// </summary>
         public void GenerateColumns(ref DataTable table, int formId, GlobalRepository.GridNames gridName, string serialColumn,
             bool isReadOnly = false, string criteria = "", int gridNo = 0, object gridSchema = null)
@@ -95,6 +95,9 @@ namespace VellaNo.Presentation.Windows.Controls
             if (table == null)
                 table = new DataTable(gridName.ToString());
             GridType = gridName;
+            Criteria = criteria;
+            GridNo = (byte)gridNo;
+            GridSchemaDetails = gridSchema as DataTable;
             AutoGenerateColumns = false;
             DataSource = null;
             Columns.Clear();

@@ -53,7 +53,7 @@ namespace VellaNo.Presentation.Windows.Controls
                 if (pvdtGridSource == null || !pvdtGridSource.Columns.Contains("Percentage"))
                     return;
                 foreach (DataRow lvdrTerm in pvdtGridSource.Rows)
-                    if (lvdrTerm.RowState != DataRowState.Deleted)
+                    if (lvdrTerm.RowState != DataRowState.Deleted && lvdrTerm["Percentage"] != DBNull.Value)
                         lvdrTerm["Amount"] = Math.Round(value * Convert.ToDecimal(lvdrTerm["Percentage"]) / 100, 2, MidpointRounding.AwayFromZero);
             }
         }

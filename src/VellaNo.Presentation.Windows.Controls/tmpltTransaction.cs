@@ -159,7 +159,7 @@ namespace VellaNo.Presentation.Windows.Controls
         protected virtual void RetrieveEntry() { }
         protected virtual void EditEntry() { }
         protected virtual bool DeleteEntry() { return true; }
-        protected virtual void SetOptions() { new winfOptions(null, FormId, this).ShowDialog(); }
+        protected virtual void SetOptions() { using (winfOptions lvfrmOptions = new winfOptions(null, FormId, this)) lvfrmOptions.ShowDialog(); }
         protected virtual void SetDocumentId() { }
         protected virtual void SetGeneralDisableControlReasons() { }
         protected virtual void RemoveItemLevelTaxStructure() { }

@@ -145,7 +145,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     if (Convert.ToInt16(lvoGetCount) > 0)
                     {
                         this.btnDelete.Enabled = false;
-                        this.isEquipmentParameter = true;
+                        this.isNextReadingTaken = true;
                     }
                 }
                 // Focus Transaction Tab
@@ -173,7 +173,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (lblnValidationStatus)
                     base.SetDisableReason(ResourceAccessor.GetString("EditValidation").Replace("<P1>", "value becuase next reading has been taken, Equipment Or Parameter Wise").ToString(), false, false, true, "Specific", false);
 
-                if (this.isEquipmentParameter)
+                if (this.isNextReadingTaken)
                     base.SetDisableReason(ResourceAccessor.GetString("DeleteCancellation").Replace("<P1>", "this document becuase next reading has been taken, Equipment Or Parameter Wise").ToString(), false, false, true, "Delete", false);
             }
             catch (Exception ex)

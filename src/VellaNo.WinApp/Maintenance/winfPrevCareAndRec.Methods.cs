@@ -168,7 +168,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                isEquipmentParameter = false;
+                isNextReadingTaken = false;
                 oPrevCareAndRec = BLLPrevCareAndRec.GetObject(Convert.ToInt32(txtDocNo.Text), TransactionProperties.CompanyMasterId, TransactionProperties.BranchGodownMasterId, TransactionProperties.CategoryMasterId, YearId);
                 if (oPrevCareAndRec.PrevCareAndRecId > 0)
                 {
@@ -216,9 +216,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     return false;
                 }
 
-                string CareDate = "";
-                string UsingDate = "";
-                int TempCnt = 0;
+                string StartUsingDate = "";
+                string CareStartDate = "";
+                int FilteredRowIndex = 0;
                 bool blnCommon = true;
                 string lvRowFilter = pvdtEquipmentCareDetails.DefaultView.RowFilter;
                 if (pvdtEquipmentCareDetails.Select("Selection = true").Length != 0)
@@ -228,19 +228,19 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     {
                         if (drw.RowState != DataRowState.Deleted && drw.RowState != DataRowState.Detached)
                         {
-                            CareDate = drw["StartToUseFromDate"].ToString();
-                            UsingDate = drw["StartDateTime"].ToString();
-                            if (Convert.ToDateTime(UsingDate) < Convert.ToDateTime(CareDate))
+                            StartUsingDate = drw["StartToUseFromDate"].ToString();
+                            CareStartDate = drw["StartDateTime"].ToString();
+                            if (Convert.ToDateTime(CareStartDate) < Convert.ToDateTime(StartUsingDate))
                             {
-                                dgvEquipmentCareDetails.DataGridView.SetError(ResourceAccessor.GetString("Information").Replace("<P1>", "Start Date Time should be greater then or equal to Equipment Start Using From Date " + Convert.ToDateTime(CareDate).ToString("dd MMM yyy")));
+                                dgvEquipmentCareDetails.DataGridView.SetError(ResourceAccessor.GetString("Information").Replace("<P1>", "Start Date Time should be greater then or equal to Equipment Start Using From Date " + Convert.ToDateTime(StartUsingDate).ToString("dd MMM yyy")));
                                 pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter;
                                 return false;
                             }
                         }
                         pvdtEquipmentCareDetails.DefaultView.RowFilter = "UniqueId = " + drw["UniqueId"].ToString();
-                        blnCommon = ValidateCell(dgvEquipmentCareDetails, TempCnt, "StartDateTime", drw["StartDateTime"].ToString(), true);
+                        blnCommon = ValidateCell(dgvEquipmentCareDetails, FilteredRowIndex, "StartDateTime", drw["StartDateTime"].ToString(), true);
                         if (!blnCommon) { pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter; return false; }
-                        blnCommon = ValidateCell(dgvEquipmentCareDetails, TempCnt, "EndDateTime", drw["EndDateTime"].ToString(), true);
+                        blnCommon = ValidateCell(dgvEquipmentCareDetails, FilteredRowIndex, "EndDateTime", drw["EndDateTime"].ToString(), true);
                         if (!blnCommon) { pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter; return false; }
                     }
                     pvdtEquipmentCareDetails.DefaultView.RowFilter = lvRowFilter;
@@ -264,9 +264,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                                     return false;
                                 }
                             }
-                            bool boolIsRowExists = srStockIssue.BatchDetails.AsEnumerable().Where(o => o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && o.Field<decimal>("GodownMasterId") == 0 && Convert.ToByte(o.Field<object>("StockMaintainBaseServiceOrCapitalGoods")) != Convert.ToByte(StockMaintainBaseServiceOrCapitalGoods.Service)).Count() <= 0;
+                            bool boolIsGodownSelected = srStockIssue.BatchDetails.AsEnumerable().Where(o => o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && o.Field<decimal>("GodownMasterId") == 0 && Convert.ToByte(o.Field<object>("StockMaintainBaseServiceOrCapitalGoods")) != Convert.ToByte(StockMaintainBaseServiceOrCapitalGoods.Service)).Count() <= 0;
 
-                            if (!boolIsRowExists)
+                            if (!boolIsGodownSelected)
                             {
                                 tabctrlTransactionTabs.SelectedTab = tabpgStockIssue;
                                 srStockIssue.BatchSelectedGrid.DataGridView.Focus();
@@ -343,12 +343,12 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     ht.Add("PrevCareAndRecFinanceDetails", dgvFinanceEffect.DataGridView.DeletedUniqueIds);
 
                     //To Get Breakdown Indent Details
-                    EnumerableRowCollection<DataRow> varColObjServiceStoresCategory = pvdtBreakDownIndentDetails.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
-                    EnumerableRowCollection<DataRow> varColCentreWiseTransactions = pvdtEquipmentCareDetails.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
+                    EnumerableRowCollection<DataRow> varColObjBreakDownIndentDetails = pvdtBreakDownIndentDetails.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
+                    EnumerableRowCollection<DataRow> varColEquipmentCareDetails = pvdtEquipmentCareDetails.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
                     EnumerableRowCollection<DataRow> varColEquipmentOrParameter = pvdtEquipmentOrParameter.AsEnumerable().Where(o => o.Field<bool>("Selection") || o.Field<decimal>("PrevCareAndRecDetailsId") > 0);
                     EnumerableRowCollection<DataRow> varColItemDetails = srStockIssue.ItemDetail.AsEnumerable().Where(i => i.RowState != DataRowState.Deleted).Where(i => i.Field<decimal>("UniqueIssueDetailsId") > 0 || (i.Field<decimal>("ItemMasterId") > 0 && i.Field<decimal>("Quantity") > 0 && srStockIssue.BatchDetails.AsEnumerable().Where(b => b.Field<int>("ReferenceUniqueId") == i.Field<int>("UniqueId")).Count() > 0));
 
-                    BLLPrevCareAndRec.InsertOrUpdate(oPrevCareAndRec, varColObjServiceStoresCategory.AsDataView().ToTable(), varColCentreWiseTransactions.AsDataView().ToTable(), varColEquipmentOrParameter.AsDataView().ToTable(), varColItemDetails.AsDataView().ToTable(), srStockIssue.BatchDetails,
+                    BLLPrevCareAndRec.InsertOrUpdate(oPrevCareAndRec, varColObjBreakDownIndentDetails.AsDataView().ToTable(), varColEquipmentCareDetails.AsDataView().ToTable(), varColEquipmentOrParameter.AsDataView().ToTable(), varColItemDetails.AsDataView().ToTable(), srStockIssue.BatchDetails,
                                         FinanceEffect, CostCenterWiseFinance, oPrevCareAndRecTraceInformation, pvdsPrevCareAndRecTraceInformation,
                                          pvdsPrevCareAndRecUDFTraceInformation, Mode.Update, this.CurrentMode, FormId, SetupRow,
                                          TransactionProperties, ht, ttTaxStructure.LandedAmountWithoutItemLevel, (rbtnEquipmentWiseParameter.Checked ? "EquipmentWise" : "ParameterWise"), TableName, DocumentType.ToString(), FixedAssetAllocation, DoNotEffectInventorialAccounts);

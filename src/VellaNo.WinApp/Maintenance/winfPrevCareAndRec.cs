@@ -24,7 +24,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         DataTable pvdtEquipmentOrParameterPending;
 
         System.Threading.Tasks.Task oTask;
-        bool isEquipmentParameter;
+        bool isNextReadingTaken;
         #endregion
 
         /// <summary>

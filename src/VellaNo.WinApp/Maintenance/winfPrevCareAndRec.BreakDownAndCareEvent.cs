@@ -84,7 +84,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     case "RECOVERYSTATUSCAPTION":
 
                         if (this.CurrentMode != GlobalRepository.FormMode.View && Convert.ToBoolean(this.dgvBreakDownIndentDetails.DataGridView["Selection", e.RowIndex].Value.ToString()))
-                            e.Cancel = !this.ValidateCell(this.dgvBreakDownIndentDetails, e.RowIndex, this.dgvBreakDownIndentDetails.DataGridView.Columns[e.ColumnIndex].Name.ToString(), e.FormattedValue.ToString());
+                            e.Cancel = !this.ValidateCell(this.dgvBreakDownIndentDetails, e.RowIndex, this.dgvBreakDownIndentDetails.DataGridView.Columns[e.ColumnIndex].Name, e.FormattedValue.ToString());
 
                         break;
                 }
@@ -233,7 +233,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     case "CURRENTREADING":
 
                         if (this.CurrentMode != GlobalRepository.FormMode.View && Convert.ToBoolean(this.dgvEquipmentCareDetails.DataGridView["Selection", e.RowIndex].Value))
-                            e.Cancel = !this.ValidateCell(this.dgvEquipmentCareDetails, e.RowIndex, this.dgvEquipmentCareDetails.DataGridView.Columns[e.ColumnIndex].Name.ToString(), e.FormattedValue.ToString(), true);
+                            e.Cancel = !this.ValidateCell(this.dgvEquipmentCareDetails, e.RowIndex, this.dgvEquipmentCareDetails.DataGridView.Columns[e.ColumnIndex].Name, e.FormattedValue.ToString(), true);
 
                         break;
                 }
@@ -322,7 +322,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
 
                             foreach (DataColumn oDataColumn in this.srStockIssue.ItemDetail.Columns)
                             {
-                                switch (oDataColumn.DataType.Name.ToString().ToLower())
+                                switch (oDataColumn.DataType.Name.ToLower())
                                 {
                                     case "decimal":
                                     case "boolean":
@@ -361,7 +361,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         break;
                 }
 
-                if (this.dgvEquipmentCareDetails.DataGridView.Columns[e.ColumnIndex].Name.ToString() == "ActionTaken")
+                if (this.dgvEquipmentCareDetails.DataGridView.Columns[e.ColumnIndex].Name == "ActionTaken")
                 {
                     if (this.dgvEquipmentCareDetails.DataGridView["EquipmentParameterMode", e.RowIndex].Value.ToString() == "A")
                     {
@@ -373,7 +373,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     else if (this.dgvEquipmentCareDetails.DataGridView["EquipmentParameterMode", e.RowIndex].Value.ToString() == "D")
                         this.dgvEquipmentCareDetails.DataGridView["CurrentReading", e.RowIndex].Value = this.dgvEquipmentCareDetails.DataGridView["ActionTaken", e.RowIndex].Value;
                 }
-                else if (this.dgvEquipmentCareDetails.DataGridView.Columns[e.ColumnIndex].Name.ToString() == "CurrentReading")
+                else if (this.dgvEquipmentCareDetails.DataGridView.Columns[e.ColumnIndex].Name == "CurrentReading")
                 {
                     if (this.dgvEquipmentCareDetails.DataGridView["EquipmentParameterMode", e.RowIndex].Value.ToString() == "A")
                     {

@@ -94,7 +94,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     case "CURRENTREADING":
                         if (this.CurrentMode != GlobalRepository.FormMode.View)
                         {
-                            e.Cancel = !ValidateCell(dgvEquipmentOrParameter, e.RowIndex, dgvEquipmentOrParameter.DataGridView.Columns[e.ColumnIndex].Name.ToString(), e.FormattedValue.ToString(), true);
+                            e.Cancel = !ValidateCell(dgvEquipmentOrParameter, e.RowIndex, dgvEquipmentOrParameter.DataGridView.Columns[e.ColumnIndex].Name, e.FormattedValue.ToString(), true);
                         }
                         break;
                     case "STARTDATETIME":
@@ -105,13 +105,13 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         {
                             if (Convert.ToBoolean(dgvEquipmentOrParameter.DataGridView["Selection", e.RowIndex].Value.ToString()))
                             {
-                                if ((decimal)Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["ServicePeriodInDays", e.RowIndex].Value) > 0)
+                                if (Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["ServicePeriodInDays", e.RowIndex].Value) > 0)
                                 {
-                                    e.Cancel = !ValidateCell(dgvEquipmentOrParameter, e.RowIndex, dgvEquipmentOrParameter.DataGridView.Columns[e.ColumnIndex].Name.ToString(), e.FormattedValue.ToString(), false);
+                                    e.Cancel = !ValidateCell(dgvEquipmentOrParameter, e.RowIndex, dgvEquipmentOrParameter.DataGridView.Columns[e.ColumnIndex].Name, e.FormattedValue.ToString(), false);
                                 }
                                 else
                                 {
-                                    e.Cancel = !ValidateCell(dgvEquipmentOrParameter, e.RowIndex, dgvEquipmentOrParameter.DataGridView.Columns[e.ColumnIndex].Name.ToString(), e.FormattedValue.ToString(), true);
+                                    e.Cancel = !ValidateCell(dgvEquipmentOrParameter, e.RowIndex, dgvEquipmentOrParameter.DataGridView.Columns[e.ColumnIndex].Name, e.FormattedValue.ToString(), true);
                                 }
                             }
                         }
@@ -145,7 +145,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
 
                         bool lbIsValid = false;
                         bool lbIntervalFlag = false;
-                        if ((decimal)Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["ServicePeriodInDays", e.RowIndex].Value) == 0)
+                        if (Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["ServicePeriodInDays", e.RowIndex].Value) == 0)
                         {
                             lbIntervalFlag = true;
                         }
@@ -308,9 +308,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                         {
 
 
-                            dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value = Convert.ToDateTime(dgvEquipmentOrParameter.DataGridView["EndDateTime", e.RowIndex].Value).AddDays((double)Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["ServicePeriodInDays", e.RowIndex].Value));
-                            dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value = Convert.ToDateTime(dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value).AddHours((double)Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["Hour", e.RowIndex].Value));
-                            dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value = Convert.ToDateTime(dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value).AddMinutes((double)Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["Minute", e.RowIndex].Value));
+                            dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value = Convert.ToDateTime(dgvEquipmentOrParameter.DataGridView["EndDateTime", e.RowIndex].Value).AddDays(Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["ServicePeriodInDays", e.RowIndex].Value));
+                            dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value = Convert.ToDateTime(dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value).AddHours(Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["Hour", e.RowIndex].Value));
+                            dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value = Convert.ToDateTime(dgvEquipmentOrParameter.DataGridView["NextActionDate", e.RowIndex].Value).AddMinutes(Convert.ToInt32(dgvEquipmentOrParameter.DataGridView["Minute", e.RowIndex].Value));
                             break;
                         }
                     case "RESETEQUIPMENT":

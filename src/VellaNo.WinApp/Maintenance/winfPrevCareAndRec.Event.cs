@@ -55,8 +55,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     this.rbtnParameterWiseEquipment.Checked = !this.rbtnEquipmentWiseParameter.Checked;
                 }
 
-                Hashtable lvhtExpression = null;
-                lvhtExpression = GlobalRepository.GetExpressions(this.srStockIssue.ItemDetail.Columns);
+                Hashtable lvhtExpression = GlobalRepository.GetExpressions(this.srStockIssue.ItemDetail.Columns);
                 this.srStockIssue.ItemDetail.Load(BLLPrevCareAndRecStockIssueDetails.Get(this.oPrevCareAndRec.PrevCareAndRecId, base.FormId).CreateDataReader());
                 GlobalRepository.SetExpressions(lvhtExpression, this.srStockIssue.ItemDetail.Columns);
                 this.pvdsPrevCareAndRecTraceInformation.Tables.Add(this.srStockIssue.ItemDetail.Copy());
@@ -163,18 +162,18 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 Boolean lblnValidationStatus = this.pvdtBreakDownIndentDetails.AsEnumerable().Where<DataRow>(o => o.Field<bool>("ForwardDocCreated") == true).Count() > 0 ? true : false;
                 if (lblnValidationStatus)
-                    base.SetDisableReason(ResourceAccessor.GetString("BaseDisableReasonAgainst").Replace("<P1>", "another preventive care entry done").Replace("<P2>", "breakdown indent").ToString(), false, false, true, "Specific", false);
+                    base.SetDisableReason(ResourceAccessor.GetString("BaseDisableReasonAgainst").Replace("<P1>", "another preventive care entry done").Replace("<P2>", "breakdown indent"), false, false, true, "Specific", false);
 
                 lblnValidationStatus = this.pvdtEquipmentCareDetails.AsEnumerable().Where<DataRow>(o => o.Field<bool>("ForwardDocCreated") == true).Count() > 0 ? true : false;
                 if (lblnValidationStatus)
-                    base.SetDisableReason(ResourceAccessor.GetString("EditValidation").Replace("<P1>", "value becuase next reading has been taken, Equipment Care").ToString(), false, false, true, "Specific", false);
+                    base.SetDisableReason(ResourceAccessor.GetString("EditValidation").Replace("<P1>", "value becuase next reading has been taken, Equipment Care"), false, false, true, "Specific", false);
 
                 lblnValidationStatus = this.pvdtEquipmentOrParameter.AsEnumerable().Where<DataRow>(o => o.Field<bool>("ForwardDocCreated") == true).Count() > 0 ? true : false;
                 if (lblnValidationStatus)
-                    base.SetDisableReason(ResourceAccessor.GetString("EditValidation").Replace("<P1>", "value becuase next reading has been taken, Equipment Or Parameter Wise").ToString(), false, false, true, "Specific", false);
+                    base.SetDisableReason(ResourceAccessor.GetString("EditValidation").Replace("<P1>", "value becuase next reading has been taken, Equipment Or Parameter Wise"), false, false, true, "Specific", false);
 
                 if (this.isNextReadingTaken)
-                    base.SetDisableReason(ResourceAccessor.GetString("DeleteCancellation").Replace("<P1>", "this document becuase next reading has been taken, Equipment Or Parameter Wise").ToString(), false, false, true, "Delete", false);
+                    base.SetDisableReason(ResourceAccessor.GetString("DeleteCancellation").Replace("<P1>", "this document becuase next reading has been taken, Equipment Or Parameter Wise"), false, false, true, "Delete", false);
             }
             catch (Exception ex)
             {
@@ -214,7 +213,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (e.TabPage != null)
                 {
                     // this will be used for GeneralDetails to StockIssue
-                    switch (e.TabPage.Name.ToString())
+                    switch (e.TabPage.Name)
                     {
                         case "tabpgGeneralDetails":
                             if (dgvBreakDownIndentDetails.DataGridView.CurrentRow != null)
@@ -279,7 +278,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 if (this.tabctrlTransactionTabs.SelectedTab != null)
                 {
-                    String lvsTabName = this.tabctrlTransactionTabs.SelectedTab.Name.ToString();
+                    String lvsTabName = this.tabctrlTransactionTabs.SelectedTab.Name;
                     if (lvsTabName == "tabpgStockIssue")
                     {
                         if (tabpgStockIssue.Tag != null && tabpgStockIssue.Tag.ToString() != "")

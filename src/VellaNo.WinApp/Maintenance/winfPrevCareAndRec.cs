@@ -123,10 +123,10 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 dgvEquipmentOrParameterPending.DataGridView.AllowUserToOrderColumns = true;
                 srStockIssue.DetailGrid.DataGridView.AllowUserToOrderColumns = true;
                 srStockIssue.BatchSelectedGrid.DataGridView.AllowUserToOrderColumns = true;
-                ((SplitContainer)srStockIssue.DetailGrid).SplitterDistance = 180;
-                ((SplitContainer)srStockIssue.BatchSelectedGrid).SplitterDistance = 200;
+                srStockIssue.DetailGrid.SplitterDistance = 180;
+                srStockIssue.BatchSelectedGrid.SplitterDistance = 200;
                 splitAllControls.SplitterDistance = 168;
-                ((RadioButton)rbtnEquipmentWiseParameter).Checked = true;
+                rbtnEquipmentWiseParameter.Checked = true;
                 DataRow[] dr = TransactionFormWiseOptionData.Select("FormId=" + FormId +
                     " AND OptionDetails = 'Do Not Required Inventorial Finance Effect'");
                 if (dr.Length != 0)
@@ -394,8 +394,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (drNewSingleBatchRow.Table.Columns.Contains("CurrentFormDetailsId")) { drNewSingleBatchRow["CurrentFormDetailsId"] = 0; }
                 if (drNewSingleBatchRow.Table.Columns.Contains("CurrentFormId")) { drNewSingleBatchRow["CurrentFormId"] = 0; }
 
-                ItemBranchWiseDetail oItemBranchWiseDetail = new ItemBranchWiseDetail();
-                oItemBranchWiseDetail = BLLItemBranchWiseDetail.GetObject(System.Convert.ToDecimal(stockControl.DetailGrid.DataGridView["ItemMasterId", parentRowIndex].Value), TransactionProperties.BranchGodownMasterId);
+                ItemBranchWiseDetail oItemBranchWiseDetail = BLLItemBranchWiseDetail.GetObject(System.Convert.ToDecimal(stockControl.DetailGrid.DataGridView["ItemMasterId", parentRowIndex].Value), TransactionProperties.BranchGodownMasterId);
 
                 if (oItemBranchWiseDetail == null)
                 {

@@ -81,8 +81,8 @@ namespace VellaNo.Presentation.Windows.Maintenance
 
                 CostCenterGridList.Add(dgvUtilizationDetails.DataGridView);
                 System.Windows.Forms.DataGridViewComboBoxCell.ObjectCollection cbItems = (dgvUtilizationDetails.DataGridView.Columns["RatePer"] as CMDataGridViewCMComboBoxColumn).Items;
-                object[] Alllenum = new object[] { "Minutes", "Hours", "HalfHours", "PerOutPut" };
-                cbItems.AddRange(Alllenum);
+                object[] ratePerItems = new object[] { "Minutes", "Hours", "HalfHours", "PerOutPut" };
+                cbItems.AddRange(ratePerItems);
 
                 dgvEquipmentDetails.DataGridView.AllowUserToOrderColumns = true;
                 dgvUtilizationDetails.DataGridView.AllowUserToOrderColumns = true;
@@ -178,7 +178,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         }
         protected override bool DeleteValidations()
         {
-            bool bT = true;
+            bool bContinue = true;
 
             try
             {
@@ -187,13 +187,13 @@ namespace VellaNo.Presentation.Windows.Maintenance
             catch (Exception oException)
             {
                 VellaNo.Presentation.Windows.Controls.ErrorHandler.LogError(oException, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, true, this);
-                bT = false;
+                bContinue = false;
             }
-            return bT;
+            return bContinue;
         }
         protected override bool EditValidations()
         {
-            bool bT = true;
+            bool bContinue = true;
 
             try
             {
@@ -202,9 +202,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
             catch (Exception oException)
             {
                 VellaNo.Presentation.Windows.Controls.ErrorHandler.LogError(oException, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, true, this);
-                bT = false;
+                bContinue = false;
             }
-            return bT;
+            return bContinue;
         }
         protected override bool HeaderValidation()
         {
@@ -257,10 +257,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     partyAccountMasterId = ((Business.Entitites.AccountMaster)txtPartyName.Tag).AccountMasterId;
                 else if (txtPartyName.Tag is Decimal)
                     partyAccountMasterId = Convert.ToDecimal(txtPartyName.Tag);
-                DataTable dt = new DataTable();
                 foreach (DataRow drTemp in pvdtEquipmentUtilizationInvoiceEquipmentDetails.Rows)
                 {
-                    dt = BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet
+                    DataTable dt = BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet
                                                                                                                 (Convert.ToDecimal(drTemp["EquipmentMasterId"])
                                                                                                                 , TransactionProperties.DocumentDate, sCriteria, partyAccountMasterId, FormId);
                     if (dt.Rows.Count > 0)
@@ -302,14 +301,12 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                Int16 iRecords = 0;
-
                 Boolean Bresult = false;
-                iRecords = Convert.ToInt16(pvdtEquipmentUtilizationInvoiceUtilizationDetails.AsEnumerable().Where(o => o.Field<Boolean>("Selection")).Count());
+                Int16 iRecords = Convert.ToInt16(pvdtEquipmentUtilizationInvoiceUtilizationDetails.AsEnumerable().Where(o => o.Field<Boolean>("Selection")).Count());
                 if (iRecords == 0)
                 {
                     ShowMessage(ResourceAccessor.GetString("NoDataSaveValidation"));
-                    return false; ;
+                    return false;
                 }
                 EnumerableRowCollection<DataRow> drowDeletedItem = pvdtEquipmentUtilizationInvoiceUtilizationDetails.AsEnumerable().Where(o => o.Field<Boolean>("Selection") == false && o.Field<Decimal>("EquipmentUtilizationInvoiceDetailsId") > 0);
                 equipmentUtilizationInvoiceDeleteIds = string.Empty;
@@ -329,10 +326,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     if (validate == false)
                     {
                         ShowMessage(ResourceAccessor.GetString("MaxValidation").Replace("<P1>", "GrossAmount").Replace("<P2>", "PaidAmount"));
-                        return false; ;
+                        return false;
                     }
                 }
-                Bresult = false;
                 if (txtTransactionType.Tag != null)
                 {
                     if (txtTransactionType.Tag is Business.Entitites.TaxMaster || Convert.ToDecimal((txtTransactionType.Tag.ToString())) > 0)
@@ -346,10 +342,9 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 }
                 if (CurrentMode == GlobalRepository.FormMode.Add)
                 {
-                    Boolean isValid = true;
-                    Decimal drGrossAmount = FinanceEffect == null ? 0 : (FinanceEffect.AsEnumerable().Where(x => x.Field<Decimal>("AccountMasterId") == TransactionProperties.PartyAccountMasterId
+                    Decimal partyCreditAmount = FinanceEffect == null ? 0 : (FinanceEffect.AsEnumerable().Where(x => x.Field<Decimal>("AccountMasterId") == TransactionProperties.PartyAccountMasterId
                                                                              && x.Field<String>("CreditDebit") == GlobalRepository.CreditorDebit.Credit.ToString()).Select(x => x.Field<Decimal>("Amount"))).Sum();
-                    isValid = TDSValidation(((Business.Entitites.AccountMaster)(txtPartyName.Tag)).AccountMasterId, TransactionProperties.CompanyMasterId, drGrossAmount, Convert.ToDateTime(dtpDocDate.Value), (Business.Entitites.TaxMaster)(this.txtTransactionType.Tag));
+                    Boolean isValid = TDSValidation(((Business.Entitites.AccountMaster)(txtPartyName.Tag)).AccountMasterId, TransactionProperties.CompanyMasterId, partyCreditAmount, dtpDocDate.Value, (Business.Entitites.TaxMaster)(this.txtTransactionType.Tag));
                     if (isValid == false)
                         return false;
                 }
@@ -553,7 +548,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                decimal amount = 0, rate = 0, readingHour = 0, outputQuantity = 0, quantity = 0;
+                decimal amount = 0, rate = 0, readingMinutes = 0, outputQuantity = 0, quantity = 0;
 
                 if (dgvUtilizationDetails.DataGridView["Selection", rowIndex].Value != null && Convert.ToBoolean(dgvUtilizationDetails.DataGridView["Selection", rowIndex].Value)
                     && dgvUtilizationDetails.DataGridView["Rate", rowIndex].Value.ToString() != "")
@@ -572,21 +567,21 @@ namespace VellaNo.Presentation.Windows.Maintenance
 
                     if (dgvUtilizationDetails.DataGridView["ReadingHour", rowIndex].Value.ToString() != "")
                     {
-                        readingHour = Convert.ToDecimal(dgvUtilizationDetails.DataGridView["ReadingHour", rowIndex].Value);
+                        readingMinutes = Convert.ToDecimal(dgvUtilizationDetails.DataGridView["ReadingHour", rowIndex].Value);
                         if (dgvUtilizationDetails.DataGridView["RatePer", rowIndex].Value.ToString() == "HalfHours")
                         {
-                            amount = Math.Round((rate * Math.Ceiling(readingHour / 30)), 2, MidpointRounding.AwayFromZero);
-                            quantity = Math.Ceiling(readingHour / 30);
+                            amount = Math.Round((rate * Math.Ceiling(readingMinutes / 30)), 2, MidpointRounding.AwayFromZero);
+                            quantity = Math.Ceiling(readingMinutes / 30);
                         }
                         else if (dgvUtilizationDetails.DataGridView["RatePer", rowIndex].Value.ToString() == "Hours")
                         {
-                            amount = Math.Round((rate * Math.Ceiling(readingHour / 60)), 2, MidpointRounding.AwayFromZero);
-                            quantity = Math.Ceiling(readingHour / 60);
+                            amount = Math.Round((rate * Math.Ceiling(readingMinutes / 60)), 2, MidpointRounding.AwayFromZero);
+                            quantity = Math.Ceiling(readingMinutes / 60);
                         }
                         else if (dgvUtilizationDetails.DataGridView["RatePer", rowIndex].Value.ToString() == "Minutes")
                         {
-                            amount = Math.Round((rate * Math.Ceiling(readingHour / 1)), 2, MidpointRounding.AwayFromZero);
-                            quantity = Math.Ceiling(readingHour / 1);
+                            amount = Math.Round((rate * Math.Ceiling(readingMinutes / 1)), 2, MidpointRounding.AwayFromZero);
+                            quantity = Math.Ceiling(readingMinutes / 1);
                         }
                     }
 
@@ -599,7 +594,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                                                         , Convert.ToDecimal(dgvUtilizationDetails.DataGridView["DiscountAmount", rowIndex].Value)
                                                         , GlobalRepository.FormMode.Add);
                     dgvUtilizationDetails.DataGridView["Amount", rowIndex].Value = amount;
-                    dgvUtilizationDetails.DataGridView["ItemAmount", rowIndex].Value = amount; ;
+                    dgvUtilizationDetails.DataGridView["ItemAmount", rowIndex].Value = amount;
                 }
             }
             catch (Exception)
@@ -610,7 +605,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                ttTaxStructure.GrossAmount = Math.Round(pvdtEquipmentUtilizationInvoiceUtilizationDetails.AsEnumerable().Where(euipment => euipment.Field<Boolean>("Selection") && euipment.Field<Decimal>("Amount") > 0).Select(euipment => euipment.Field<Decimal>("Amount")).Sum(), 2, MidpointRounding.AwayFromZero);
+                ttTaxStructure.GrossAmount = Math.Round(pvdtEquipmentUtilizationInvoiceUtilizationDetails.AsEnumerable().Where(o => o.Field<Boolean>("Selection") && o.Field<Decimal>("Amount") > 0).Select(o => o.Field<Decimal>("Amount")).Sum(), 2, MidpointRounding.AwayFromZero);
             }
             catch (Exception)
             { throw; }
@@ -704,7 +699,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                 if (sColumnName == "EQUIPMENTNAME" || sColumnName == "EQUIPMENTCODE")
                 {
                     Decimal equipmentMasterId = Convert.ToDecimal(dgvEquipmentDetails.DataGridView["EquipmentMasterId", e.RowIndex].Value);
-                    DateTime today = TransactionProperties.DocumentDate;
+                    DateTime documentDate = TransactionProperties.DocumentDate;
                     string sCriteria = dgvUtilizationDetails.DataGridView.Criteria;
                     Decimal partyAccountMasterId = 0;
 
@@ -713,7 +708,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     else if (txtPartyName.Tag is Decimal)
                         partyAccountMasterId = Convert.ToDecimal(txtPartyName.Tag);
 
-                    DataTable dt = BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet(equipmentMasterId, today, sCriteria, partyAccountMasterId, FormId);
+                    DataTable dt = BLLEquipmentUtilizationInvoiceDetails.EquipmentUtilizationDetailsPendingGet(equipmentMasterId, documentDate, sCriteria, partyAccountMasterId, FormId);
 
                     if (dt.Rows.Count > 0)
                     {
@@ -735,11 +730,11 @@ namespace VellaNo.Presentation.Windows.Maintenance
                             {
                                 if (dtcol.ColumnName.StartsWith("UDF_", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    string Column = dtcol.ColumnName.ToString().Replace("_353", "_354");
+                                    string Column = dtcol.ColumnName.Replace("_353", "_354");
 
-                                    if (pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns.Contains(Column) && pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns.Contains(Column))
+                                    if (pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns.Contains(Column))
                                     {
-                                        if (pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].DataType.Name.ToString() == "String")
+                                        if (pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].DataType.Name == "String")
                                         {
                                             int MaxLength = pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].MaxLength;
                                             int Length = UDFAgainstDocument.Rows[0][dtcol.ColumnName].ToString().Length;
@@ -752,7 +747,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                                                 dr[Column] = UDFAgainstDocument.Rows[0][dtcol.ColumnName];
                                             }
                                         }
-                                        else if (pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].DataType.Name.ToString() == "Double" || pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].DataType.Name.ToString() == "Decimal")
+                                        else if (pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].DataType.Name == "Double" || pvdtEquipmentUtilizationInvoiceUtilizationDetails.Columns[Column].DataType.Name == "Decimal")
                                         {
                                             dr[Column] = UDFAgainstDocument.Rows[0][dtcol.ColumnName];
                                         }
@@ -927,7 +922,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     }
                     if (oAccountMaster.PaymentTermMasterId > 0)
                     {
-                        ptPaymentTerms.cboPaymentTerm.SelectedValue = Convert.ToDecimal(oAccountMaster.PaymentTermMasterId);
+                        ptPaymentTerms.cboPaymentTerm.SelectedValue = oAccountMaster.PaymentTermMasterId;
 
                     }
                     if (paymentTerm.Rows.Count == 1)
@@ -954,7 +949,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                String tabPageName = e.TabPage.Name.ToString();
+                String tabPageName = e.TabPage.Name;
                 if (tabPageName == "tabpgFinanceEffect" || tabPageName == "tabpgTransactionType" || tabPageName == "tabpgPaymentTerm")
                 {
                     if (CurrentMode != GlobalRepository.FormMode.View)

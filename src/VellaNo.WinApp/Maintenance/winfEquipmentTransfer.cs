@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Text;
@@ -45,22 +44,19 @@ namespace VellaNo.Presentation.Windows.Maintenance
             {
                 if (this.txtEquipmentName.Text != string.Empty)
                 {
-                    DataTable dtemp = new DataTable();
-                    DataTable dtRow = new DataTable();
-
-                    dtemp = (DataTable)this.txtEquipmentName.Tag;
+                    DataTable dtSelectedEquipment = (DataTable)this.txtEquipmentName.Tag;
 
                     string numbers = string.Empty;
-                    foreach (DataRow dr in dtemp.Rows)
+                    foreach (DataRow dr in dtSelectedEquipment.Rows)
                     {
                         numbers = numbers + dr["UniqueMasterId"].ToString() + ",";
                     }
                     //remove the last comma
                     numbers = numbers.Substring(0, numbers.Length - 1);
 
-                    dtRow = BLLEquipmentTransfer.GetEquipmentCurrentDetails(numbers);
+                    DataTable dtCurrentDetails = BLLEquipmentTransfer.GetEquipmentCurrentDetails(numbers);
                     this.pvdtEquipmentTransferDetails.Clear();
-                    this.pvdtEquipmentTransferDetails.Load(dtRow.CreateDataReader());
+                    this.pvdtEquipmentTransferDetails.Load(dtCurrentDetails.CreateDataReader());
 
                     if (this.pvdtEquipmentTransferDetails.Rows.Count > 0)
                     {
@@ -360,8 +356,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt = BLLEquipmentTransferDetails.GetColunmValues(this.FormId, colunmName);
+                DataTable dt = BLLEquipmentTransferDetails.GetColunmValues(this.FormId, colunmName);
                 DataColumn dc = dt.Columns[colunmName];
 
                 if (dc.Table.Rows.Count > 0)
@@ -573,8 +568,6 @@ namespace VellaNo.Presentation.Windows.Maintenance
                     this.pvdtEquipmentTransferDetails.DefaultView.RowFilter = "Check = True AND (DivisionMasterId <> PreviousDivisionMasterId OR BranchGodownMasterId <> PreviousBranchGodownMasterId OR Location <> PreviousLocation OR EquipmentGroup <> PreviousEquipmentGroup)";
 
                     this.oEquipmentTransfer.LoginDetailsTransactionId = 0;
-                    Hashtable dgvDeletedUniqueIds = new Hashtable();
-                    dgvDeletedUniqueIds.Add("EquipmentTransferDetails", dgvEquipmentTransferDetails.DataGridView.DeletedUniqueIds);
 
                     BLLEquipmentTransfer.InsertOrUpdate(this.oEquipmentTransfer, this.oEquipmentTransferForTraceInformation, dr.AsDataView().ToTable(),
                                    this.pvdsEquipmentTransferDetailsTraceInformation, this.FormId, GlobalRepository.Mode.Update, this.CurrentMode, this.dgvEquipmentTransferDetails.DataGridView.DeletedUniqueIds + deletedUniqueids, this.SetupRow);

@@ -38,7 +38,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.tlpanIndentDetails = new System.Windows.Forms.TableLayoutPanel();
+            this.tlpanEquipmentUtilization = new System.Windows.Forms.TableLayoutPanel();
             this.dgvEquipmentUtilization = new VellaNo.Presentation.Windows.Controls.CMDataGridViewDescriptive();
             ((System.ComponentModel.ISupportInitialize)(this.dtEmailTracking)).BeginInit();
             this.tabctrlTransactionTabs.SuspendLayout();
@@ -66,7 +66,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             this.dgvProvisionalExpenseItemLevel.SuspendLayout();
             this.panBody.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errpErrorProvider)).BeginInit();
-            this.tlpanIndentDetails.SuspendLayout();
+            this.tlpanEquipmentUtilization.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvEquipmentUtilization)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvEquipmentUtilization.DataGridView)).BeginInit();
             this.dgvEquipmentUtilization.SuspendLayout();
@@ -83,7 +83,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             // 
             // tabpgGeneralDetails
             // 
-            this.tabpgGeneralDetails.Controls.Add(this.tlpanIndentDetails);
+            this.tabpgGeneralDetails.Controls.Add(this.tlpanEquipmentUtilization);
             this.tabpgGeneralDetails.Size = new System.Drawing.Size(922, 266);
             // 
             // tabpgTransportDetails
@@ -326,21 +326,21 @@ namespace VellaNo.Presentation.Windows.Maintenance
             // 
             this.panBody.Size = new System.Drawing.Size(930, 456);
             // 
-            // tlpanIndentDetails
+            // tlpanEquipmentUtilization
             // 
-            this.tlpanIndentDetails.AutoSize = true;
-            this.tlpanIndentDetails.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.tlpanIndentDetails.ColumnCount = 2;
-            this.tlpanIndentDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tlpanIndentDetails.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tlpanIndentDetails.Controls.Add(this.dgvEquipmentUtilization, 0, 0);
-            this.tlpanIndentDetails.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpanIndentDetails.Location = new System.Drawing.Point(3, 3);
-            this.tlpanIndentDetails.Name = "tlpanIndentDetails";
-            this.tlpanIndentDetails.RowCount = 1;
-            this.tlpanIndentDetails.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tlpanIndentDetails.Size = new System.Drawing.Size(916, 260);
-            this.tlpanIndentDetails.TabIndex = 1;
+            this.tlpanEquipmentUtilization.AutoSize = true;
+            this.tlpanEquipmentUtilization.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tlpanEquipmentUtilization.ColumnCount = 2;
+            this.tlpanEquipmentUtilization.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpanEquipmentUtilization.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.tlpanEquipmentUtilization.Controls.Add(this.dgvEquipmentUtilization, 0, 0);
+            this.tlpanEquipmentUtilization.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpanEquipmentUtilization.Location = new System.Drawing.Point(3, 3);
+            this.tlpanEquipmentUtilization.Name = "tlpanEquipmentUtilization";
+            this.tlpanEquipmentUtilization.RowCount = 1;
+            this.tlpanEquipmentUtilization.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tlpanEquipmentUtilization.Size = new System.Drawing.Size(916, 260);
+            this.tlpanEquipmentUtilization.TabIndex = 1;
             // 
             // dgvEquipmentUtilization
             // 
@@ -446,7 +446,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
             this.dgvProvisionalExpenseItemLevel.ResumeLayout(false);
             this.panBody.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.errpErrorProvider)).EndInit();
-            this.tlpanIndentDetails.ResumeLayout(false);
+            this.tlpanEquipmentUtilization.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvEquipmentUtilization.DataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvEquipmentUtilization)).EndInit();
             this.dgvEquipmentUtilization.ResumeLayout(false);
@@ -457,7 +457,7 @@ namespace VellaNo.Presentation.Windows.Maintenance
 
         #endregion
 
-        private System.Windows.Forms.TableLayoutPanel tlpanIndentDetails;
+        private System.Windows.Forms.TableLayoutPanel tlpanEquipmentUtilization;
         protected internal VellaNo.Presentation.Windows.Controls.CMDataGridViewDescriptive dgvEquipmentUtilization;
     }
 }

@@ -93,11 +93,10 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                DataTable dt = pvdtEquipmentUtilizationDetails;
                 //Remove Deleted Record from Data Table of DGV
-                for (int i = 0; i <= dt.Rows.Count - 1; i++)
+                for (int i = 0; i <= pvdtEquipmentUtilizationDetails.Rows.Count - 1; i++)
                 {
-                    if (dt.Rows[i].RowState == DataRowState.Deleted)
+                    if (pvdtEquipmentUtilizationDetails.Rows[i].RowState == DataRowState.Deleted)
                     {
                         pvdtEquipmentUtilizationDetails.Rows.RemoveAt(i);
                     }
@@ -713,11 +712,10 @@ namespace VellaNo.Presentation.Windows.Maintenance
         {
             try
             {
-                DataTable dt = pvdtEquipmentUtilizationDetails;
                 //Remove Deleted Record from Data Table of DGV
-                for (int i = 0; i <= dt.Rows.Count - 1; i++)
+                for (int i = 0; i <= pvdtEquipmentUtilizationDetails.Rows.Count - 1; i++)
                 {
-                    if (dt.Rows[i].RowState == DataRowState.Deleted)
+                    if (pvdtEquipmentUtilizationDetails.Rows[i].RowState == DataRowState.Deleted)
                     {
                         pvdtEquipmentUtilizationDetails.Rows.RemoveAt(i);
                     }

@@ -11,7 +11,7 @@ using Xunit;
 namespace VellaNo.Tests
 {
     /// <summary>
-    /// The business core against the database: the first commit's queries, the record lock, UDF strings, expressions.
+    /// The business core against the database: the screens' own queries, the record lock, UDF strings, expressions.
     /// </summary>
     public class BusinessTests
     {
@@ -30,7 +30,7 @@ namespace VellaNo.Tests
         }
 
         [Fact]
-        public void FirstCommitQueriesGiveTheirValues()
+        public void ScreenQueriesGiveTheirValues()
         {
             using (SqlServerConnection lvDb = new SqlServerConnection())
             {

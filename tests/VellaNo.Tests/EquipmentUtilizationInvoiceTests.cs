@@ -17,7 +17,7 @@ namespace VellaNo.Tests
     public class EquipmentUtilizationInvoiceTests
     {
         #region Helpers
-        static Form Open()
+        static Form NewEntry()
         {
             Form lvForm = FormDriver.Open("EquipmentUtilizationInvoice");
             FormDriver.Click(lvForm, "btnAdd");
@@ -111,7 +111,7 @@ namespace VellaNo.Tests
         [Fact]
         public void NewInvoiceBillsThePartysPendingRows()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             decimal lvId = 0;
             try
             {
@@ -154,7 +154,7 @@ namespace VellaNo.Tests
             decimal lvId = 0;
             try
             {
-                lvForm = Open();
+                lvForm = NewEntry();
                 lvId = SaveApexInvoice(lvForm);
                 Assert.True(lvId > 551, string.Join(" | ", FormDriver.Messages));
                 Assert.Equal(3717m, DataAccess.ExecuteScalar("SELECT NetAmount FROM EquipmentUtilizationInvoice WHERE EquipmentUtilizationInvoiceId = @p0", lvId));
@@ -203,7 +203,7 @@ namespace VellaNo.Tests
         [Fact]
         public void EditUnselectedRowLeavesTheInvoice()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             decimal lvId = 0;
             try
             {
@@ -230,7 +230,7 @@ namespace VellaNo.Tests
         [Fact]
         public void DeleteMakesTheRowsPendingAgain()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             decimal lvId = 0;
             try
             {
@@ -251,7 +251,7 @@ namespace VellaNo.Tests
         [Fact]
         public void TermsOfTheUtilizationEntryFillTheInvoice()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             decimal lvId = 0;
             try
             {
@@ -288,7 +288,7 @@ namespace VellaNo.Tests
                 FormDriver.Run(() => FormDriver.Find<CMTextBox>(lvUtilization, "txtDocNo").Text = "2");
                 FormDriver.Click(lvUtilization, "btnRetrieve");
                 FormDriver.Click(lvUtilization, "btnEdit");
-                lvForm = Open();
+                lvForm = NewEntry();
                 Pick(lvForm, "txtPartyName", "Apex Constructions");
                 AddEquipment(lvForm, "Excavator JCB 220");
                 FormDriver.Messages.Clear();
@@ -308,7 +308,7 @@ namespace VellaNo.Tests
         public void RefusalsSaveNothing()
         {
             object lvCount = DataAccess.ExecuteScalar("SELECT COUNT(1) FROM EquipmentUtilizationInvoice");
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             decimal lvId = 0;
             try
             {

@@ -21,7 +21,7 @@ namespace VellaNo.Tests
         #region Helpers
         static readonly DateTime pvToday = DateTime.Today;
 
-        static Form Open()
+        static Form NewEntry()
         {
             Form lvForm = FormDriver.Open("PrevCareAndRec");
             FormDriver.Click(lvForm, "btnAdd");
@@ -121,7 +121,7 @@ namespace VellaNo.Tests
         [Fact]
         public void BreakdownIndentRecoveryIsSavedAndShowsItsLastAction()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             try
             {
                 CMDataGridView lvGrid = Grid(lvForm, "dgvBreakDownIndentDetails");
@@ -152,7 +152,7 @@ namespace VellaNo.Tests
         [Fact]
         public void EquipmentCareDueIsFilteredReadAndBringsItsItems()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             try
             {
                 CMDataGridView lvCare = Grid(lvForm, "dgvEquipmentCareDetails"), lvEquipment = Grid(lvForm, "dgvEquipmentDetails");
@@ -208,7 +208,7 @@ namespace VellaNo.Tests
         [Fact]
         public void ParameterWiseReadingGetsItsNextActionDate()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             try
             {
                 CMDataGridView lvPending = Grid(lvForm, "dgvEquipmentOrParameterPending"), lvLines = Grid(lvForm, "dgvEquipmentOrParameter");
@@ -241,7 +241,7 @@ namespace VellaNo.Tests
         [Fact]
         public void StockIssueTakesBatchesFromStockAndTheGrossAmountFollows()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             try
             {
                 CMDataGridView lvCare = Grid(lvForm, "dgvEquipmentCareDetails"), lvEquipment = Grid(lvForm, "dgvEquipmentDetails");
@@ -309,7 +309,7 @@ namespace VellaNo.Tests
         [Fact]
         public void RetrieveShowsTheFourTabsAsSaved()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             try
             {
                 CMDataGridView lvIndents = Grid(lvForm, "dgvBreakDownIndentDetails"), lvCare = Grid(lvForm, "dgvEquipmentCareDetails"), lvLines = Grid(lvForm, "dgvEquipmentOrParameter");
@@ -377,7 +377,6 @@ namespace VellaNo.Tests
                 Assert.Contains(FormDriver.Messages, o => o.Contains("next reading has been taken"));
                 Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(1) FROM PrevCareAndRec WHERE PrevCareAndRecId = 751")));
 
-                FormDriver.Run(() => FormDriver.Find<TextBox>(lvForm, "txtDocNo").Text = "2");
                 FormDriver.Click(lvForm, "btnRefresh");
                 FormDriver.Run(() => FormDriver.Find<TextBox>(lvForm, "txtDocNo").Text = "2");
                 FormDriver.Click(lvForm, "btnRetrieve");
@@ -395,7 +394,7 @@ namespace VellaNo.Tests
         [Fact]
         public void SaveIsRefusedForBlankOrWrongDatesStatusOrBatches()
         {
-            Form lvForm = Open();
+            Form lvForm = NewEntry();
             try
             {
                 CMDataGridView lvIndents = Grid(lvForm, "dgvBreakDownIndentDetails");
